@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -584,10 +584,10 @@ namespace TorreDex
         private static byte[] changeToBytes(string data, int length)
         {
             List<byte> tmp_bytes = new List<byte>();
-            // Encodes with the system default code page and appends zero bytes until length is
+            // Encodes as GBK, as change2String decodes it, and appends zero bytes until length is
             // reached. The loop does not run when the encoded text is already length bytes or
             // longer.
-            byte[] temp = System.Text.Encoding.Default.GetBytes(data);
+            byte[] temp = System.Text.Encoding.GetEncoding("GBK").GetBytes(data);
             tmp_bytes.AddRange(temp);
             for (int i = 0; i < length - temp.Length; i++)
             {
