@@ -264,9 +264,12 @@ namespace TorreDex
             this.printVHistogram(ref grap, EDrawType.ExportWord);
             grap.Save();
             // The metafile Graphics is disposed before the metafile itself, which finalises the
-            // EMF on disk before AddImage reads it.
+            // EMF on disk before AddImage reads it. The reference device context is then handed
+            // back, as a Graphics still holding it cannot be disposed.
             grap.Dispose();
             emf.Dispose();
+            graph.ReleaseHdc();
+            graph.Dispose();
             bmp.Dispose();
         }
         /// <summary>
@@ -368,6 +371,8 @@ namespace TorreDex
             grap.Save();
             grap.Dispose();
             emf.Dispose();
+            graph.ReleaseHdc();
+            graph.Dispose();
             bmp.Dispose();
         }
         /// <summary>
@@ -857,11 +862,11 @@ namespace TorreDex
             string tempPath = new DirectoryInfo(System.Environment.GetEnvironmentVariable("TEMP")).FullName;
             Random rd = new Random();
             int randomFile = 0;
-            while (File.Exists(string.Format("{0}\\{1}.{2}", tempPath, randomFile, format)))
+            while (File.Exists(Path.Combine(tempPath, string.Format("{0}.{1}", randomFile, format))))
             {
                 randomFile = rd.Next(0, 999999);
             }
-            return string.Format("{0}\\{1}.{2}", tempPath, randomFile, format);
+            return Path.Combine(tempPath, string.Format("{0}.{1}", randomFile, format));
         }
 
         // 构造函数

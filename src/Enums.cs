@@ -39,4 +39,13 @@ namespace TorreDex
         EDirectionY = 1,
         EDirectionZ = 2
     }
+
+    // 报告输出方式
+    public enum EDrawType
+    {
+        ExportPrint,
+        ExportBmp,
+        ExportWmf,
+        ExportWord
+    }
 }
