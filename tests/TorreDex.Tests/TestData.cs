@@ -68,7 +68,7 @@ namespace TorreDex.Tests
         {
             CPPTFileInfo info; CPPTSettingParam config; CPPTLayerList layers; List<CPPTPointData> points;
             Build(out info, out config, out layers, out points);
-            string path = TempFile(".ppm");
+            string path = TempFile(".PPM");
             CPPTDataReaderWrite.WritePpmFile(info, config, layers, points, path);
             return path;
         }

@@ -3,6 +3,10 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
+// The tests share one display and answer each other's dialogs through Application.OpenForms,
+// so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TorreDex.Tests
 {
     /// <summary>
@@ -44,6 +48,26 @@ namespace TorreDex.Tests
                 Field<Button>(dialog, button).PerformClick();
             };
             return dialog.ShowDialog();
+        }
+
+        // Answers each modal dialog the code under test opens, until disposed: answer fills it
+        // and sets its DialogResult.
+        public static IDisposable Answer(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal)
+                    {
+                        answer(form);
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         // Draws the control and its children with their paint handlers, as paint messages do.
