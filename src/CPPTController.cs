@@ -433,14 +433,20 @@ namespace TorreDex
         // 左移波形
         public void MoveLeft(bool isAll = false)
         {
-            // This only moves the counter by the configured step; isAll is ignored.
-            PptData.Points[CurPointIndex].MoveLRCounter -= SysConfig.WaveMoveLRStep;
+            // Moves the counter by the configured step: every point with isAll, else the current one.
+            for (int i = isAll ? 0 : CurPointIndex; i < (isAll ? PointsCount : CurPointIndex + 1); ++i)
+            {
+                PptData.Points[i].MoveLRCounter -= SysConfig.WaveMoveLRStep;
+            }
         }
 
         // 右移波形
         public void MoveRight(bool isAll = false)
         {
-            PptData.Points[CurPointIndex].MoveLRCounter += SysConfig.WaveMoveLRStep;
+            for (int i = isAll ? 0 : CurPointIndex; i < (isAll ? PointsCount : CurPointIndex + 1); ++i)
+            {
+                PptData.Points[i].MoveLRCounter += SysConfig.WaveMoveLRStep;
+            }
         }
 
         // 清空当前点波形起跳
@@ -529,8 +535,8 @@ namespace TorreDex
             // hold up to 10 full copies in memory.
             opBuf.SwtData = JALBENEXGlobal.Clone<CPPTData>(PptData);
             opBuf.SysConfig = JALBENEXGlobal.Clone <CPPTSysConfig>(SysConfig);
-            // A new operation does not clear the redo list, so a redo after new edits can restore
-            // an older state.
+            // A new operation empties the redo list.
+            _redoBuf.Clear();
             _undoBuf.Add(opBuf);
 
             // 超出部分直接删除

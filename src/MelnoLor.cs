@@ -314,6 +314,7 @@ namespace TorreDex
 			this.InitializeComponent();
 			this.statusBarInfo.Text = "当前文件：" + filename;
 			this._curOpenFileName = filename;
+			this.loadRecentFileList();
 			this.loadFile(filename);
 			this.bgwSaveStatus.WorkerSupportsCancellation = true;
 			this.bgwSaveStatus.WorkerReportsProgress = true;
@@ -1265,7 +1266,7 @@ namespace TorreDex
 			{
 				this.enableMenu(true);
 				this.toolBar.Enabled = true;
-				this._openFileList.Add(filename);
+				this._openFileList.Insert(0, filename);
 				// Must run before loadRecentFileList, which clears _openFileList and rereads it
 				// from disk. In the other order the new path would be lost.
 				this.updateRecentFileList();
@@ -1440,17 +1441,17 @@ namespace TorreDex
 		}
 
 		/// <summary>
-		/// Walks _openFileList from its end and keeps the first five distinct paths in that order.
-		/// For example, [A, B, A, C] is written as C, A, B. An empty list leaves the file
+		/// Walks _openFileList, newest first, and keeps the first five distinct paths in that order.
+		/// For example, [C, A, B, A] is written as C, A, B. An empty list leaves the file
 		/// untouched.
 		/// </summary>
 		private void updateRecentFileList()
 		{
 			int num = 0;
 			List<string> list = new List<string>();
-			for (int i = this._openFileList.Count; i > 0; i--)
+			for (int i = 0; i < this._openFileList.Count; i++)
 			{
-				string text = this._openFileList[i - 1];
+				string text = this._openFileList[i];
 				bool flag = num == 5;
 				if (flag)
 				{

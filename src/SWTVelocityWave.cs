@@ -472,7 +472,11 @@ namespace TorreDex
                     cy = _controller.PptData.Points[i].Depth * _pixelPerDepthUnit;
                     points.Add(new PointF(cx, cy));
                 }
-                g.DrawLines(curvePen, points.ToArray());
+                // The line needs two points; a single point gets its marker only.
+                if (points.Count > 1)
+                {
+                    g.DrawLines(curvePen, points.ToArray());
+                }
 
                 for(int i = 0; i < points.Count; i++)
                 {

@@ -22,6 +22,10 @@ namespace TorreDex.Tests
             c.MoveRight();
             Assert.Equal(-c.SysConfig.WaveMoveLRStep, c.PptData.Points[1].MoveLRCounter);
             Assert.Equal(0f, c.PptData.Points[0].MoveLRCounter);
+            // all waves move together by one step
+            c.MoveLeft(true);
+            Assert.Equal(-2 * c.SysConfig.WaveMoveLRStep, c.PptData.Points[1].MoveLRCounter);
+            Assert.All(c.PptData.Points.Where(p => p.Index != 1), p => Assert.Equal(-c.SysConfig.WaveMoveLRStep, p.MoveLRCounter));
         }
 
         [Fact]

@@ -83,6 +83,10 @@ namespace TorreDex.Tests
             Assert.True(redo.Enabled);
             redo.PerformClick();
             Assert.Equal(-TestData.Sample(3, 4), c.PptData.Points[3].Data[4]);
+            // a new edit after an undo leaves nothing to redo
+            undo.PerformClick();
+            Ui.Click(window, "tsmiSmooth");
+            Assert.False(redo.Enabled);
 
             // a pick on the point wave reaches the window and its data table
             SWTPointWave pointWave = Ui.Field<SWTPointWave>(window, "swtPointWave");
@@ -163,6 +167,25 @@ namespace TorreDex.Tests
             }
             Assert.Equal("工程名称：新工程", Ui.Field<Label>(window, "lblPrjName").Text);
             Assert.Equal(1, Controller(window).GetUndoOpCnt());
+            Close(window);
+        }
+
+        [Fact]
+        public void RecentFilesKeepTheFiveLastOpenedNewestFirst()
+        {
+            File.Delete(AppDomain.CurrentDomain.BaseDirectory + "recentFiles.txt");
+            string[] files = Enumerable.Range(0, 6).Select(i => TestData.WritePpm()).ToArray();
+            // each start with a file puts it in front of the stored list
+            foreach (string file in files)
+            {
+                Close(Open(file));
+            }
+            MelnoLor window = Open(files[4]);
+            ToolStripMenuItem recent = Ui.Field<ToolStripMenuItem>(window, "tsmiRecentFiles");
+            recent.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Path.GetFileName(files[2])).PerformClick();
+            string[] expected = { files[2], files[4], files[5], files[3], files[1] };
+            Assert.Equal(expected, File.ReadAllLines(AppDomain.CurrentDomain.BaseDirectory + "recentFiles.txt"));
+            Assert.Equal(expected.Select(Path.GetFileName), recent.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
             Close(window);
         }
 

@@ -161,6 +161,17 @@ namespace TorreDex.Tests
         }
 
         [Fact]
+        public void VelocityViewDrawsASinglePointLeftByDeleting()
+        {
+            CPPTController c = TestData.OpenPpm();
+            while (c.PointsCount > 1) c.DeletePoint();
+            SWTVelocityWave view = new SWTVelocityWave();
+            view.WaveClickEvent += (s, e) => { };
+            Ui.Reset(view, c, 400, 600);
+            Ui.Draw(view);
+        }
+
+        [Fact]
         public void DataTableListsThePointsAndSelectsTheClickedRow()
         {
             CPPTController c = TestData.OpenPpm();
