@@ -509,7 +509,7 @@ namespace TorreDex
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(152, 420);
+            this.btnSave.Location = new System.Drawing.Point(152, 474);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(88, 28);
             this.btnSave.TabIndex = 7;
@@ -519,7 +519,7 @@ namespace TorreDex
             // 
             // btnPreview
             // 
-            this.btnPreview.Location = new System.Drawing.Point(248, 420);
+            this.btnPreview.Location = new System.Drawing.Point(248, 474);
             this.btnPreview.Name = "btnPreview";
             this.btnPreview.Size = new System.Drawing.Size(88, 28);
             this.btnPreview.TabIndex = 8;
@@ -529,7 +529,7 @@ namespace TorreDex
             // 
             // btnPrint
             // 
-            this.btnPrint.Location = new System.Drawing.Point(344, 420);
+            this.btnPrint.Location = new System.Drawing.Point(344, 474);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(88, 28);
             this.btnPrint.TabIndex = 9;
@@ -539,7 +539,7 @@ namespace TorreDex
             // 
             // btnExportWord
             // 
-            this.btnExportWord.Location = new System.Drawing.Point(440, 420);
+            this.btnExportWord.Location = new System.Drawing.Point(440, 474);
             this.btnExportWord.Name = "btnExportWord";
             this.btnExportWord.Size = new System.Drawing.Size(88, 28);
             this.btnExportWord.TabIndex = 10;
@@ -550,7 +550,7 @@ namespace TorreDex
             // btnClose
             // 
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnClose.Location = new System.Drawing.Point(536, 420);
+            this.btnClose.Location = new System.Drawing.Point(536, 474);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(88, 28);
             this.btnClose.TabIndex = 11;
@@ -567,7 +567,7 @@ namespace TorreDex
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(636, 464);
+            this.ClientSize = new System.Drawing.Size(636, 514);
             this.Controls.Add(this.grpTitle);
             this.Controls.Add(this.grpHeader);
             this.Controls.Add(this.grpFooter);

@@ -113,6 +113,9 @@ namespace TorreDex.Tests
                 CPPTController c = TestData.OpenPpm();
                 CSWTFrmPrint f = new CSWTFrmPrint(c);
                 Assert.Equal("旁孔检测报告", Ui.Field<TextBox>(f, "txtTitle").Text);
+                // every group and button lies whole inside the dialog, none over another
+                Control[] parts = f.Controls.Cast<Control>().ToArray();
+                Assert.All(parts, a => Assert.True(f.ClientRectangle.Contains(a.Bounds) && parts.All(b => b == a || !a.Bounds.IntersectsWith(b.Bounds)), a.Name));
                 Assert.Equal(DialogResult.Cancel, Ui.Confirm(f, () =>
                 {
                     Ui.Field<TextBox>(f, "txtTitle").Text = "报告";
