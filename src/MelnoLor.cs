@@ -343,9 +343,8 @@ namespace TorreDex
                         if (dr == DialogResult.Yes)
                         {
                             this.tsmiSave_Click(null, null);
-                            // After a Yes save the process ends at once instead of finishing the
-                            // close. The progress animation started by the save never runs.
-                            Environment.Exit(0);
+                            // After a Yes save the close finishes and the program ends. The
+                            // progress animation started by the save never shows.
                             return;
                         }
                         if (dr == DialogResult.Cancel)

@@ -190,6 +190,20 @@ namespace TorreDex.Tests
         }
 
         [Fact]
+        public void ClosingWithYesSavesTheEditAndCompletesTheClose()
+        {
+            string ppm = TestData.WritePpm();
+            MelnoLor window = Open(ppm);
+            Ui.Click(window, "tsmiReverse");
+            using (Ui.Answer(d => d.DialogResult = DialogResult.Yes))
+            {
+                window.Close();
+            }
+            Assert.True(window.IsDisposed);
+            Assert.Equal(-TestData.Sample(3, 4), new CPPTController(ppm).PptData.Points[3].Data[4]);
+        }
+
+        [Fact]
         public void ClosingAsksToSaveAndCancelKeepsTheWindow()
         {
             MelnoLor window = Open(TestData.WritePpm());
