@@ -934,7 +934,7 @@ namespace TorreDex
             
             if(_controller.CurPointIndex == 0)
             {
-                _controller.PptData.Points[_controller.CurPointIndex].PwAdjTime = _controller.PptData.Points[_controller.CurPointIndex].Depth / velocityNow;
+                _controller.PptData.Points[_controller.CurPointIndex].PwAdjTime = _controller.PptData.Points[_controller.CurPointIndex].Depth * 1000 / velocityNow;
             }
             else
             {

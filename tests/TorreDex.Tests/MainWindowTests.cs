@@ -190,6 +190,17 @@ namespace TorreDex.Tests
         }
 
         [Fact]
+        public void NumPadRaisesTheFirstPointsSpeedWithItsCorrectedTimeInMs()
+        {
+            MelnoLor window = Open(TestData.WritePpm());
+            CPPTPointData first = Controller(window).PptData.Points[0];
+            Key(window, Keys.NumPad1);
+            Assert.True(first.PwSpeed > 500);
+            Assert.Equal(first.Depth * 1000 / first.PwSpeed, first.PwAdjTime, 4);
+            Close(window);
+        }
+
+        [Fact]
         public void ClosingWithYesSavesTheEditAndCompletesTheClose()
         {
             string ppm = TestData.WritePpm();

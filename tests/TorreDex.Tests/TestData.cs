@@ -47,6 +47,7 @@ namespace TorreDex.Tests
                 p.Depth = i + 1;
                 p.PwTime = 2 * (i + 1);
                 p.PwDelayTime = 0.1f * i;
+                p.PwSpeed = 500;
                 for (int j = 0; j < SampleLen; j++)
                 {
                     p.Data[j] = Sample(i, j);
