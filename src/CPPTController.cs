@@ -433,19 +433,23 @@ namespace TorreDex
         // 左移波形
         public void MoveLeft(bool isAll = false)
         {
-            // Moves the counter by the configured step: every point with isAll, else the current one.
-            for (int i = isAll ? 0 : CurPointIndex; i < (isAll ? PointsCount : CurPointIndex + 1); ++i)
-            {
-                PptData.Points[i].MoveLRCounter -= SysConfig.WaveMoveLRStep;
-            }
+            MoveWaves(-SysConfig.WaveMoveLRStep, isAll);
         }
 
         // 右移波形
         public void MoveRight(bool isAll = false)
         {
-            for (int i = isAll ? 0 : CurPointIndex; i < (isAll ? PointsCount : CurPointIndex + 1); ++i)
+            MoveWaves(SysConfig.WaveMoveLRStep, isAll);
+        }
+
+        // Moves the counter by the step: every point with isAll, else the current one.
+        private void MoveWaves(int step, bool isAll)
+        {
+            int first = isAll ? 0 : CurPointIndex;
+            int last = isAll ? PointsCount - 1 : CurPointIndex;
+            for (int i = first; i <= last; ++i)
             {
-                PptData.Points[i].MoveLRCounter += SysConfig.WaveMoveLRStep;
+                PptData.Points[i].MoveLRCounter += step;
             }
         }
 
