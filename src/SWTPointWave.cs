@@ -400,6 +400,8 @@ namespace TorreDex
 
         private void pictureBoxGraph_MouseClick(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+                return;
             if (!_canShow)
             {
                 return;

@@ -98,6 +98,27 @@ namespace TorreDex.Tests
         }
 
         [Fact]
+        public void PointWaveRightClickOnlyOpensTheMenuWhoseUndoRedoActOnTheEdit()
+        {
+            MelnoLor window = Open(TestData.WritePpm());
+            CPPTController c = Controller(window);
+            SWTPointWave pointWave = Ui.Field<SWTPointWave>(window, "swtPointWave");
+            float pick = c.CurPointTime;
+            Ui.Click(pointWave, "tsmiSmooth");
+            float smoothed = c.PptData.Points[0].Data[10];
+            Ui.Mouse(pointWave, "pictureBoxGraph", "OnMouseClick", 200, 10, MouseButtons.Right);
+            Assert.Equal(pick, c.CurPointTime);
+            Assert.Equal((int)EPPTChartPart.EUp, c.CurCheckArea);
+            Assert.Equal(1, c.GetUndoOpCnt());
+            Ui.Click(pointWave, "tsmiUndo");
+            Assert.Equal(TestData.Sample(0, 10), Controller(window).PptData.Points[0].Data[10]);
+            Ui.Mouse(pointWave, "pictureBoxGraph", "OnMouseClick", 200, 10, MouseButtons.Right);
+            Ui.Click(pointWave, "tsmiRedo");
+            Assert.Equal(smoothed, Controller(window).PptData.Points[0].Data[10]);
+            Close(window);
+        }
+
+        [Fact]
         public void SaveWritesThePpmInPlace()
         {
             string ppm = TestData.WritePpm();
