@@ -115,9 +115,9 @@ namespace TorreDex
         {
             get
             {
-                // True while samples shown per expand step exceed 256. A multiple of 0 divides by
-                // zero.
-                return PptData == null ? false : (PptData.FileInf.SampleLen / this._waveExpandMultiple > 256);
+                // True while samples shown per expand step exceed 256. At a multiple of 0 there is
+                // nothing left to compress.
+                return PptData == null || this._waveExpandMultiple == 0 ? false : (PptData.FileInf.SampleLen / this._waveExpandMultiple > 256);
             }
         }
 
@@ -205,11 +205,11 @@ namespace TorreDex
             PptData = ctrl.PptData;
             CurCheckArea = ctrl.CurCheckArea;
             CurDirection = ctrl.CurDirection;
-            // PptData must be assigned before this line, because the setter writes into the
-            // current point of the shared data.
-            CurPointDelay = ctrl.CurPointDelay;
             // This setter also overwrites LastPointIndex with the old value of 0.
             CurPointIndex = ctrl.CurPointIndex;
+            // PptData and CurPointIndex must be assigned before this line, because the setter
+            // writes into the current point of the shared data.
+            CurPointDelay = ctrl.CurPointDelay;
             CurMidIndex = ctrl.CurMidIndex;
             PointWaveType = ctrl.PointWaveType;
             SampleInteval = ctrl.SampleInteval;
@@ -347,12 +347,12 @@ namespace TorreDex
                 {
                     if (isAll)
                     {
-                        for (int j = 0; j < PptData.Points[CurPointIndex].Length; ++j)
+                        for (int i = 0; i < PptData.Points.Count; ++i)
                         {
-                            // Negating twice leaves the data unchanged, so isAll has no effect on
-                            // the data in this direction.
-                            PptData.Points[CurPointIndex].Data[j] = -PptData.Points[CurPointIndex].Data[j];
-                            PptData.Points[CurPointIndex].Data[j] = -PptData.Points[CurPointIndex].Data[j];
+                            for (int j = 0; j < PptData.Points[i].Length; ++j)
+                            {
+                                PptData.Points[i].Data[j] = -PptData.Points[i].Data[j];
+                            }
                         }
                     }
                     else
@@ -367,10 +367,12 @@ namespace TorreDex
                 {
                     if (isAll)
                     {
-                        for (int j = 0; j < PptData.Points[CurPointIndex].Length; ++j)
+                        for (int i = 0; i < PptData.Points.Count; ++i)
                         {
-                            PptData.Points[CurPointIndex].Data[j] = -PptData.Points[CurPointIndex].Data[j];
-                            PptData.Points[CurPointIndex].Data[j] = -PptData.Points[CurPointIndex].Data[j];
+                            for (int j = 0; j < PptData.Points[i].Length; ++j)
+                            {
+                                PptData.Points[i].Data[j] = -PptData.Points[i].Data[j];
+                            }
                         }
                     }
                     else
@@ -393,12 +395,12 @@ namespace TorreDex
                 {
                     if (isAll)
                     {
-                        for (int i = 0; i < PptData.Points[CurPointIndex].Length; ++i)
+                        for (int k = 0; k < PptData.Points.Count; ++k)
                         {
-                            // Negating twice leaves the data unchanged; only the single-point
-                            // branches actually flip the sign.
-                            PptData.Points[CurPointIndex].Data[i] = -PptData.Points[CurPointIndex].Data[i];
-                            PptData.Points[CurPointIndex].Data[i] = -PptData.Points[CurPointIndex].Data[i];
+                            for (int i = 0; i < PptData.Points[k].Length; ++i)
+                            {
+                                PptData.Points[k].Data[i] = -PptData.Points[k].Data[i];
+                            }
                         }
                     }
                     else
@@ -413,10 +415,12 @@ namespace TorreDex
                 {
                     if (isAll)
                     {
-                        for (int i = 0; i < PptData.Points[CurPointIndex].Length; ++i)
+                        for (int k = 0; k < PptData.Points.Count; ++k)
                         {
-                            PptData.Points[CurPointIndex].Data[i] = -PptData.Points[CurPointIndex].Data[i];
-                            PptData.Points[CurPointIndex].Data[i] = -PptData.Points[CurPointIndex].Data[i];
+                            for (int i = 0; i < PptData.Points[k].Length; ++i)
+                            {
+                                PptData.Points[k].Data[i] = -PptData.Points[k].Data[i];
+                            }
                         }
                     }
                     else
@@ -572,8 +576,7 @@ namespace TorreDex
             opBuf.PointWaveType = _pointWaveType;
             opBuf.WaveExpandMultiple = _waveExpandMultiple;
             opBuf.WaveExpandMultipleHHT = _waveExpandMultipleHHT;
-            // The undo snapshot taken by SaveOperate records WaveReverse, but undo and redo
-            // neither save nor restore it.
+            opBuf.WaveReverse = _waveReverse;
             opBuf.SwtData = JALBENEXGlobal.Clone<CPPTData>(PptData);
             opBuf.SysConfig = JALBENEXGlobal.Clone<CPPTSysConfig>(SysConfig);
             _redoBuf.Add(opBuf);
@@ -587,6 +590,7 @@ namespace TorreDex
             _pointWaveType = opBuf.PointWaveType;
             _waveExpandMultiple = opBuf.WaveExpandMultiple;
             _waveExpandMultipleHHT = opBuf.WaveExpandMultipleHHT;
+            _waveReverse = opBuf.WaveReverse;
 
             // 恢复swt数据
             PptData = JALBENEXGlobal.Clone<CPPTData>(opBuf.SwtData);
@@ -618,6 +622,7 @@ namespace TorreDex
             opBuf.PointWaveType = _pointWaveType;
             opBuf.WaveExpandMultiple = _waveExpandMultiple;
             opBuf.WaveExpandMultipleHHT = _waveExpandMultipleHHT;
+            opBuf.WaveReverse = _waveReverse;
             opBuf.SwtData = JALBENEXGlobal.Clone<CPPTData>(PptData);
             opBuf.SysConfig = JALBENEXGlobal.Clone<CPPTSysConfig>(SysConfig);
             _undoBuf.Add(opBuf);
@@ -630,6 +635,7 @@ namespace TorreDex
             _pointWaveType = opBuf.PointWaveType;
             _waveExpandMultiple = opBuf.WaveExpandMultiple;
             _waveExpandMultipleHHT = opBuf.WaveExpandMultipleHHT;
+            _waveReverse = opBuf.WaveReverse;
             PptData = JALBENEXGlobal.Clone<CPPTData>(opBuf.SwtData);
             SysConfig = JALBENEXGlobal.Clone<CPPTSysConfig>(opBuf.SysConfig);
 

@@ -300,6 +300,7 @@ namespace TorreDex
 
                 points.Add(pointData);
             }
+            b_ret = true;
             fs.Close();
             return b_ret;
         }
@@ -584,11 +585,10 @@ namespace TorreDex
         private static byte[] changeToBytes(string data, int length)
         {
             List<byte> tmp_bytes = new List<byte>();
-            // Encodes as GBK, as change2String decodes it, and appends zero bytes until length is
-            // reached. The loop does not run when the encoded text is already length bytes or
-            // longer.
+            // Encodes as GBK, as change2String decodes it, keeps at most length bytes and appends
+            // zero bytes until length is reached, so the field always has its fixed width.
             byte[] temp = System.Text.Encoding.GetEncoding("GBK").GetBytes(data);
-            tmp_bytes.AddRange(temp);
+            tmp_bytes.AddRange(temp.Take(length));
             for (int i = 0; i < length - temp.Length; i++)
             {
                 tmp_bytes.Add(0);
@@ -675,7 +675,7 @@ namespace TorreDex
 
             XmlElement nodeElmt = null;
             nodeElmt = (XmlElement)jobCfgNode.SelectSingleNode("startDepth");
-            cswtSettingParam.StartDepth = nodeElmt != null && int.TryParse(nodeElmt.InnerText, out valInt) ? valInt : 0;
+            cswtSettingParam.StartDepth = nodeElmt != null && float.TryParse(nodeElmt.InnerText, out valFloat) ? valFloat : 0.0f;
             nodeElmt = (XmlElement)jobCfgNode.SelectSingleNode("pointGap");
             // float.TryParse and the writers' ToString both use the current culture, so a file
             // written and read under different decimal separators may not parse and falls back to
@@ -899,7 +899,6 @@ namespace TorreDex
             // Length, Data and SrcData are set from the decoded samples, not from the header's
             // SampleLen. Data and SrcData are separate lists with equal contents.
             point.Length = pointData.Count;
-            point.Index = 0;
             point.Data = pointData;
             point.SrcData = pointDataSrc;
         }
@@ -1502,6 +1501,7 @@ namespace TorreDex
                     }
                     points.Add(pointData);
                 }
+                b_ret = true;
             }
             fs.Close();
             return b_ret;

@@ -97,9 +97,9 @@ namespace TorreDex
             }
             else
             {
-                // Any extension other than .PPX is saved as PPM. Replace swaps every occurrence of
-                // the extension text in the path, not just the one at the end.
-                fileName = fileName.Replace(lastExtend, ".PPM");
+                // Any extension other than .PPX, or none, is saved as PPM. Only the extension at the
+                // end of the name changes.
+                fileName = Path.ChangeExtension(fileName, ".PPM");
                 CPPTDataReaderWrite.WritePpmFile(_fileInf, _config, _layers, _points, fileName);
             }
 
@@ -142,9 +142,9 @@ namespace TorreDex
             // wave shift into whole samples, so the cleared span moves with the shift: with
             // MoveLRCounter 2, interval 0.5 and seqIndex 10, pts is 4 and samples 0..5 are zeroed.
             // If the shift reaches seqIndex or beyond, cnt is zero or negative and nothing is
-            // cleared.
+            // cleared; a shift the other way clears at most SampleLen samples.
             int pts = (int)(_points[pointIndex].MoveLRCounter / Config.PwSampleInterval);
-            int cnt = seqIndex - pts;
+            int cnt = Math.Min(seqIndex - pts, _fileInf.SampleLen);
             for (int i = 0; i < cnt; i++)
             {
                 _points[pointIndex].Data[i] = 0;
@@ -156,9 +156,9 @@ namespace TorreDex
         {
             if (seqIndex < 0) return;
             int pts = (int)(_points[pointIndex].MoveLRCounter / Config.PwSampleInterval);
-            // Starts at seqIndex - pts and runs to SampleLen. A shift larger than seqIndex gives a
-            // negative start index, and Data must hold at least SampleLen values.
-            for (int i = (seqIndex - pts); i < _fileInf.SampleLen; i++)
+            // Starts at seqIndex - pts, or at 0 when the shift is larger than seqIndex, and runs to
+            // SampleLen. Data must hold at least SampleLen values.
+            for (int i = Math.Max(seqIndex - pts, 0); i < _fileInf.SampleLen; i++)
             {
                 _points[pointIndex].Data[i] = 0;
             }

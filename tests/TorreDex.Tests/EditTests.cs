@@ -53,6 +53,14 @@ namespace TorreDex.Tests
             Assert.Equal(TestData.Sample(0, 10), Data(c, 0)[10]);
             c.ClearWaveFront(5);
             Assert.Equal(TestData.Sample(0, 10), Data(c, 0)[10]);
+            // a shift past the index clears the whole wave behind it
+            c.ClearWaveBehind(5);
+            Assert.True(Data(c, 0).All(v => v == 0));
+            // a shift the other way past the end clears the whole wave in front
+            c.CurPointIndex = 1;
+            c.MoveLeft();
+            c.ClearWaveFront(250);
+            Assert.True(Data(c, 1).All(v => v == 0));
         }
 
         [Fact]
@@ -68,6 +76,25 @@ namespace TorreDex.Tests
             Assert.Equal(-TestData.Sample(1, 4), Data(c, 1)[4]);
             c.Reverse();
             Assert.True(c.WaveIsReverse);
+            // in another direction both flips negate every point once
+            c.CurDirection = 0;
+            c.ReversalWave(true);
+            Assert.Equal(-TestData.Sample(2, 4), Data(c, 2)[4]);
+            Assert.Equal(TestData.Sample(1, 4), Data(c, 1)[4]);
+            c.ReverseWave(true);
+            Assert.Equal(TestData.Sample(2, 4), Data(c, 2)[4]);
+            Assert.Equal(-TestData.Sample(1, 4), Data(c, 1)[4]);
+        }
+
+        [Fact]
+        public void ACopyOfTheControllerLeavesTheSharedDelaysAlone()
+        {
+            CPPTController c = TestData.OpenPpm();
+            c.CurPointIndex = 3;
+            CPPTController copy = new CPPTController(c);
+            Assert.Equal(3, copy.CurPointIndex);
+            Assert.Equal(0f, c.PptData.Points[0].PwDelayTime);
+            Assert.Equal(0.3f, c.PptData.Points[3].PwDelayTime);
         }
 
         [Fact]
@@ -80,6 +107,7 @@ namespace TorreDex.Tests
             for (int i = 0; i < 20; i++) c.Compress();
             Assert.Equal(0, c.WaveExpandMultiple);
             Assert.True(c.WaveExpandMultipleHHT > 0 && c.WaveExpandMultipleHHT <= 0.7f);
+            Assert.False(c.CanCompress);
         }
 
         [Fact]

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace TorreDex.Tests
@@ -45,6 +47,26 @@ namespace TorreDex.Tests
             // the first layer ends at 3 m, the third point
             Assert.Equal(2, c.CurMidIndex);
             Assert.Equal(3f, c.GetMidPointOfDepth());
+            Assert.Equal(1.5f, c.PptData.Config.StartDepth);
+        }
+
+        [Fact]
+        public void ReadFileReportsSuccessAndKeepsTheStoredIndexes()
+        {
+            // the test files hold their points deepest first, except the SWT file
+            Assert.Equal(new[] { 4, 3, 2, 1, 0 }, Read(TestData.WritePpx(), EFileType.PPX));
+            Assert.Equal(new[] { 4, 3, 2, 1, 0 }, Read(TestData.WritePpm(), EFileType.PPM));
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, Read(TestData.WriteSwt(), EFileType.SWT));
+        }
+
+        private static int[] Read(string path, EFileType type)
+        {
+            CPPTFileInfo info = new CPPTFileInfo();
+            CPPTSettingParam config = new CPPTSettingParam();
+            CPPTLayerList layers = new CPPTLayerList();
+            List<CPPTPointData> points = new List<CPPTPointData>();
+            Assert.True(CPPTDataReaderWrite.ReadFile(ref info, ref config, ref layers, ref points, path, type));
+            return points.Select(p => p.Index).ToArray();
         }
 
         [Fact]
@@ -67,6 +89,8 @@ namespace TorreDex.Tests
             c.CurPointIndex = 1;
             c.ReversalWave();
             c.PptData.Config.JobInfo.Tester = "李四";
+            // longer than the PPX file's 32-byte field
+            c.PptData.Config.JobInfo.PrjName = new string('长', 20);
             foreach (string ext in new[] { ".PPM", ".PPX" })
             {
                 string path = TestData.TempFile(ext);

@@ -31,7 +31,7 @@ namespace TorreDex.Tests
         public static void Build(out CPPTFileInfo info, out CPPTSettingParam config, out CPPTLayerList layers, out List<CPPTPointData> points)
         {
             info = new CPPTFileInfo { FileType = "VELDADEX-PPT-CUS", FileVer = 103, PointCount = PointCount, SoilCount = 0, SampleLen = SampleLen };
-            config = new CPPTSettingParam { PointGap = 0.5f, TvsDistance = 1.5f, SampleLen = SampleLen, PwSampleInterval = Interval, Strength = 1 };
+            config = new CPPTSettingParam { PointGap = 0.5f, TvsDistance = 1.5f, SampleLen = SampleLen, PwSampleInterval = Interval, Strength = 1, StartDepth = 1.5f };
             config.JobInfo.PrjName = "测试工程";
             config.JobInfo.Tester = "Tester";
             config.HoleInfo.HoleNum = "ZK1";
