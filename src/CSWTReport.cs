@@ -1163,27 +1163,29 @@ namespace TorreDex
                 return;
             }
             // Scrolling up from the first page wraps to the last page, and scrolling down from the
-            // last page wraps to the first.
+            // last page wraps to the first. The shown page is kept apart from the print cursor, so
+            // printing still starts at the first page.
+            int page = _printPrevDlg.PrintPreviewControl.StartPage;
             if (e.Delta > 0)
             {
-                if (_curPageIndex == 0)
+                if (page == 0)
                 {
-                    _curPageIndex = _pageCount - 1;
+                    page = _pageCount - 1;
                 }
                 else
                 {
-                    _curPageIndex--;
+                    page--;
                 }
             }
             else
             {
-                _curPageIndex++;
-                if (_curPageIndex == _pageCount)
+                page++;
+                if (page == _pageCount)
                 {
-                    _curPageIndex = 0;
+                    page = 0;
                 }
             }
-            _printPrevDlg.PrintPreviewControl.StartPage = _curPageIndex;
+            _printPrevDlg.PrintPreviewControl.StartPage = page;
         }
 
         private void printReportHeader(ref Graphics graph)
@@ -2136,7 +2138,7 @@ namespace TorreDex
                         text = holeData.Depth.ToString("F2");
                         // The selected midpoint row is labelled in red. An unlabelled midpoint row
                         // shows the exact midpoint depth instead.
-                        if (j == _controller.CurMidIndex)
+                        if (nloc == _controller.CurMidIndex)
                         {
                             grap.DrawString(text, ft, Brushes.Red, sx - partWidth / 2, lineY, hFormat);
                         }
@@ -2145,7 +2147,7 @@ namespace TorreDex
                             grap.DrawString(text, ft, Brushes.Black, sx - partWidth / 2, lineY, hFormat);
                         }
                     }
-                    else if (j == _controller.CurMidIndex)
+                    else if (nloc == _controller.CurMidIndex)
                     {
                         text = _controller.GetMidPointOfDepth().ToString("F2");
                         grap.DrawString(text, ft, Brushes.Red, sx - partWidth / 2, lineY, hFormat);

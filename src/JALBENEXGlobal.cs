@@ -42,9 +42,9 @@ namespace TorreDex
             //获取与矩形相交点
             bool b1 = detectIntersect(point0, point1, new PointF(rect.X, rect.Y), new PointF(rect.X + rect.Width, rect.Y), out p1);
             bool b2 = detectIntersect(point0, point1, new PointF(rect.X, rect.Y + rect.Height), new PointF(rect.X + rect.Width, rect.Y + rect.Height), out p2);
-            // With no top-edge crossing and neither end inside, both points become (-10000,-10000)
-            // so anything drawn with them lands outside the visible area.
-            if (!b1 && !cp0 && !cp1) //矩形不相交
+            // With no top- or bottom-edge crossing and neither end inside, both points become
+            // (-10000,-10000) so anything drawn with them lands outside the visible area.
+            if (!b1 && !b2 && !cp0 && !cp1) //矩形不相交
             {
                 point0 = new PointF(-10000, -10000);
                 point1 =new PointF( - 10000, -10000);
@@ -59,10 +59,12 @@ namespace TorreDex
                 return;
             }
 
-            // Only the end outside rect is moved onto the edge it crosses. The end already inside
-            // stays where it is.
-            if (b1 && cp1 && !cp0) point0 = p1;
-            if (b2 && cp0 && !cp1) point1 = p2;
+            // Only an end beyond the edge the segment crosses is moved onto that edge. The end
+            // already inside, or beside rect, stays where it is.
+            if (b1 && point0.Y < rect.Y) point0 = p1;
+            if (b1 && point1.Y < rect.Y) point1 = p1;
+            if (b2 && point0.Y > rect.Y + rect.Height) point0 = p2;
+            if (b2 && point1.Y > rect.Y + rect.Height) point1 = p2;
         }
 
         /// <summary>
@@ -180,7 +182,7 @@ namespace TorreDex
         /// <summary>
         /// 数字正则表达式
         /// </summary>
-        public readonly static string RegexDecimal = @"^\d+\.?\d+$";
+        public readonly static string RegexDecimal = @"^\d+(\.\d+)?$";
         /// <summary>
         /// 整数正则表达式
         /// </summary>

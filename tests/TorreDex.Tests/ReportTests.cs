@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.IO.Compression;
@@ -43,12 +44,41 @@ namespace TorreDex.Tests
             // Output(false) counts the pages, then the preview prints the document to pages
             Assert.Equal(new[] { 0, 1, 2, 3 }, Pages(report));
             PrintDocument doc = Ui.Field<PrintDocument>(report, "_printDoc");
+            // turning the preview's page with the wheel leaves printing to start at the first page
+            Control previewControl = Ui.Field<PrintPreviewDialog>(report, "_printPrevDlg").PrintPreviewControl;
+            Ui.Raise(previewControl, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
             PreviewPrintController preview = new PreviewPrintController();
             doc.PrintController = preview;
             doc.Print();
             Assert.Equal(4, preview.GetPreviewPageInfo().Length);
             // the page cursor is back at the start for the next preview
             Assert.Equal(0, Ui.Field<int>(report, "_curPageIndex"));
+        }
+
+        [Fact]
+        public void WaveListMarksTheMidpointInAnyColumnInRed()
+        {
+            // the midpoint, the third point, heads the second column
+            CPPTController c = TestData.OpenPpm();
+            CReportLayoutArgs args = Layout(new CSWTFrmPrint(c));
+            args.DataWaveList.PageWaveCount = 2;
+            CSWTReport report = new CSWTReport(args, c);
+            Pages(report);
+            PrintDocument doc = Ui.Field<PrintDocument>(report, "_printDoc");
+            PreviewPrintController preview = new PreviewPrintController();
+            doc.PrintController = preview;
+            doc.Print();
+            Bitmap page = new Bitmap(preview.GetPreviewPageInfo()[0].Image);
+            bool red = false;
+            for (int x = 0; x < page.Width && !red; x++)
+            {
+                for (int y = 0; y < page.Height && !red; y++)
+                {
+                    Color p = page.GetPixel(x, y);
+                    red = p.R > 200 && p.G < 100 && p.B < 100;
+                }
+            }
+            Assert.True(red);
         }
 
         [Fact]
@@ -100,6 +130,31 @@ namespace TorreDex.Tests
                 Assert.Contains("NUMPAGES", footer);
                 Assert.Contains(zip.Entries, e => e.FullName.EndsWith(".png"));
             }
+        }
+
+        [Fact]
+        public void TrendLineIsClippedOntoTheEdgeItCrosses()
+        {
+            RectangleF rect = new RectangleF(0, 0, 100, 100);
+            // from the left edge down through the bottom edge
+            PointF a = new PointF(0, 50), b = new PointF(50, 150);
+            JALBENEXGlobal.TransferPoints(rect, ref a, ref b);
+            Assert.Equal(new PointF(0, 50), a);
+            Assert.Equal(new PointF(25, 100), b);
+            // from below up to a point inside
+            a = new PointF(20, 150);
+            b = new PointF(40, 50);
+            JALBENEXGlobal.TransferPoints(rect, ref a, ref b);
+            Assert.Equal(new PointF(30, 100), a);
+            Assert.Equal(new PointF(40, 50), b);
+        }
+
+        [Fact]
+        public void DecimalPatternTakesSingleDigits()
+        {
+            Assert.Matches(JALBENEXGlobal.RegexDecimal, "5");
+            Assert.Matches(JALBENEXGlobal.RegexDecimal, "2.5");
+            Assert.DoesNotMatch(JALBENEXGlobal.RegexDecimal, "2.");
         }
 
         [Fact]
