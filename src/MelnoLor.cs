@@ -225,6 +225,9 @@ namespace TorreDex
 
 		private string _curOpenFileName;
 
+		// Set by Save As: true when its dialog was cancelled.
+		private bool _saveAsCancelled;
+
 		private CPPTController _controller;
 
 		private BackgroundWorker bgwSaveStatus = new BackgroundWorker();
@@ -344,7 +347,10 @@ namespace TorreDex
                         {
                             this.tsmiSave_Click(null, null);
                             // After a Yes save the close finishes and the program ends. The
-                            // progress animation started by the save never shows.
+                            // progress animation started by the save never shows. A file other
+                            // than .PPM is saved through Save As, and cancelling that dialog
+                            // cancels the close, so the edits stay.
+                            e.Cancel = this._controller.PptData.FileType != EFileType.PPM && this._saveAsCancelled;
                             return;
                         }
                         if (dr == DialogResult.Cancel)
@@ -423,6 +429,7 @@ namespace TorreDex
 				this.saveFileDialog1.FileName = fileNameWithoutExtension;
 				this.saveFileDialog1.Filter = "旁孔判读文件(*.PPM)|*.PPM|旁孔原始文件(*.PPX)|*.PPX";
 				bool flag2 = this.saveFileDialog1.ShowDialog() == DialogResult.Cancel;
+				this._saveAsCancelled = flag2;
 				if (!flag2)
 				{
 					this.statusProgressBar.Visible = true;
@@ -1217,6 +1224,10 @@ namespace TorreDex
 				e.Graphics.FillRectangle(brush, tabRect);
 				e.Graphics.DrawString(this.tabControl.TabPages[i].Text, font, brush2, tabRect, stringFormat);
 			}
+			font.Dispose();
+			brush2.Dispose();
+			brush.Dispose();
+			stringFormat.Dispose();
 		}
 
 		/// <summary>
@@ -1333,8 +1344,8 @@ namespace TorreDex
 		private void refreshAnalyseInfo()
 		{
 			CPPTLayerList layers = this._controller.PptData.Layers;
-			// Setting SelectedIndex to -1 and clearing txtDesc fire their change handlers. With
-			// data loaded, this writes PileLevel = -1 and Desc = "" back into the layers.
+			// Setting SelectedIndex to -1 and clearing txtDesc fire their change handlers, which
+			// write PileLevel = -1 and Desc = "" into the layers; the stored values are put back.
 			bool flag = layers.Data.Count == 2;
 			if (flag)
 			{
@@ -1347,12 +1358,16 @@ namespace TorreDex
 			}
 			else
 			{
+				int pileLevel = layers.PileLevel;
+				string desc = layers.Desc;
 				this.txtTestPileLength.Text = "";
 				this.txtRealPileLength.Text = "";
 				this.txtPileSpeed.Text = "";
 				this.txtSoilSpeed.Text = "";
 				this.cmbPileLevel.SelectedIndex = -1;
 				this.txtDesc.Text = "";
+				layers.PileLevel = pileLevel;
+				layers.Desc = desc;
 			}
 		}
 
@@ -1404,6 +1419,7 @@ namespace TorreDex
 						ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
 						toolStripMenuItem.Click += new EventHandler(this.openRecentFile);
 						toolStripMenuItem.Text = fileInfo.Name;
+						toolStripMenuItem.Name = fileInfo.Name;
 						this.tsmiRecentFiles.DropDownItems.Add(toolStripMenuItem);
 					}
 				}
@@ -1418,9 +1434,9 @@ namespace TorreDex
 			str = ((ToolStripMenuItem)sender).Text;
 			for (int i = 0; i < this._openFileList.Count; i++)
 			{
-				// Menu items carry only the file name, so the match is by suffix. The first list
-				// entry ending in that text wins. For example, "a.PPM" also matches "data.PPM".
-				bool flag = this._openFileList[i].EndsWith(str);
+				// Menu items carry only the file name, so the match is by name. The first list
+				// entry with that name wins; "a.PPM" does not match "data.PPM".
+				bool flag = Path.GetFileName(this._openFileList[i]) == str;
 				if (flag)
 				{
 					bool flag2 = !File.Exists(this._openFileList[i]);
@@ -2820,6 +2836,8 @@ namespace TorreDex
 			}
 			else
 			{
+				// Letters typed into a text box, such as the description, stay text.
+				bool typing = Control.FromHandle(msg.HWnd) is TextBoxBase;
 				switch (keyData)
 				{
 				case System.Windows.Forms.Keys.Left:
@@ -2893,19 +2911,19 @@ namespace TorreDex
 					this.refreshBasicInfo();
 					break;
 				// B, F, H and P are only display strings on their menu items, not registered
-				// shortcuts, so they are dispatched here. Removing these cases leaves those menu
-				// hints dead.
+				// shortcuts, so they are dispatched here, except while typing in a text box.
+				// Removing these cases leaves those menu hints dead.
 				case System.Windows.Forms.Keys.B:
-					this.tsmiFilter_Click(null, null);
+					if (!typing) this.tsmiFilter_Click(null, null);
 					break;
 				case System.Windows.Forms.Keys.F:
-					this.tsmiSpectrum_Click(null, null);
+					if (!typing) this.tsmiSpectrum_Click(null, null);
 					break;
 				case System.Windows.Forms.Keys.H:
-					this.tsmiEditHoleArg_Click(null, null);
+					if (!typing) this.tsmiEditHoleArg_Click(null, null);
 					break;
 				case System.Windows.Forms.Keys.P:
-					this.tsmiEditPointArg_Click(null, null);
+					if (!typing) this.tsmiEditPointArg_Click(null, null);
 					break;
 				case System.Windows.Forms.Keys.F1:
 					this.tsmiHelpContent_Click(null, null);

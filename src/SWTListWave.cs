@@ -90,7 +90,7 @@ namespace TorreDex
 
         protected virtual void OnWaveClickEvent(WaveClickEventArgs e)
         {
-            WaveClickEvent(this, e);
+            WaveClickEvent?.Invoke(this, e);
         }
         //响应超双击列表点击事件
         public event WaveDbClickEventHandler WaveDbClickEvent;
@@ -108,7 +108,7 @@ namespace TorreDex
 
         protected virtual void OnWaveDbClickEvent(WaveDbClickEventArgs e)
         {
-            WaveDbClickEvent(this, e);
+            WaveDbClickEvent?.Invoke(this, e);
         }
 
         /// <summary>
@@ -354,6 +354,7 @@ namespace TorreDex
                 grap.DrawLine(penWave, firstAmendPosX, startPosY - _zoneHeight / 2 + 1,
                     firstAmendPosX, startPosY + _zoneHeight / 2 - 1);
             }
+            penWave.Dispose();
         }
 
         /// <summary>
@@ -421,19 +422,22 @@ namespace TorreDex
         {
             if (e.Button == MouseButtons.Right)
                 return;
+            // Without data there are no bands to pick from.
+            if (!_canShow)
+                return;
             // The row is the band under the cursor plus the first visible point index.
             int index = (int)(e.Y / _zoneHeight) + _pointIdxOffset;
             if (AltPressed)//alt键按下进行平移测点已进行参数判断
             {
-                // The snapshot is taken before any change, so undo returns to the state before the
-                // pick.
-                _controller.SaveOperate();//每次改变超值之前都保留一次
                 // Time under the cursor: axis start plus pixels times ms per pixel. Start 0, x
                 // 250, 0.02 ms/px gives 5 ms.
                 float pos_x = _startTime + e.X * _msPerPixel;
                 // Picks at or before time zero are ignored.
                 if (pos_x <= 0)
                     return;
+                // The snapshot is taken before any change, so undo returns to the state before the
+                // pick.
+                _controller.SaveOperate();//每次改变超值之前都保留一次
                 float depth = _controller.PptData.Points[index].Depth;
                 float adjPos_x = _controller.Alogrithm.GetAmendTime(pos_x, depth, _controller.PptData.Config);
                 // The raw pick and its depth-amended time are stored together, so they never
@@ -580,8 +584,11 @@ namespace TorreDex
         private void tsmiEditCurPoint_Click(object sender, EventArgs e)
         {
             SWTFrmPointEdit editForm = new SWTFrmPointEdit(_controller.CurPointDepth, _controller.SampleInteval, _controller.CurPointDelay);
+            DialogResult result = editForm.ShowDialog();
+            // Its values are plain fields, still readable once the dialog is disposed.
+            editForm.Dispose();
             // A cancelled dialog leaves the data and the undo history untouched.
-            if (editForm.ShowDialog() == DialogResult.Cancel)
+            if (result == DialogResult.Cancel)
                 return;
             _controller.SaveOperate();
             _controller.SampleInteval = editForm.m_sampleInterval;

@@ -174,9 +174,8 @@ namespace TorreDex
         public event WaveClickEventHandler WaveClickEvent;
         protected virtual void OnWaveClickEvent(WaveClickEventArgs e)
         {
-            // The delegate is called directly, so a handler must be attached before any click or
-            // menu action raises it.
-            WaveClickEvent(this, e);
+            // Raised only when a handler is attached.
+            WaveClickEvent?.Invoke(this, e);
         }
         //单击事件的参数
         public class WaveClickEventArgs : EventArgs
@@ -195,7 +194,7 @@ namespace TorreDex
         public event WaveDbClickEventHandler WaveDbClickEvent;
         protected virtual void OnWaveDbClickEvent(WaveDbClickEventArgs e)
         {
-            WaveDbClickEvent(this, e);
+            WaveDbClickEvent?.Invoke(this, e);
         }
         public class WaveDbClickEventArgs : EventArgs
         {
@@ -210,7 +209,7 @@ namespace TorreDex
         public event WaveMouseMoveEventHandler WaveMouseMoveEvent;
         protected virtual void OnWaveMouseMoveEvent(WaveMouseMoveEventArgs e)
         {
-            WaveMouseMoveEvent(this, e);
+            WaveMouseMoveEvent?.Invoke(this, e);
         }
         public class WaveMouseMoveEventArgs : EventArgs
         {
@@ -224,7 +223,7 @@ namespace TorreDex
         public event WaveMouseMoveLeaveHandler WaveMouseleaveEvent;
         protected virtual void OnWaveMouseLeaveEvent(WaveMouseLeaveEventArgs e)
         {
-            WaveMouseleaveEvent(this, e);
+            WaveMouseleaveEvent?.Invoke(this, e);
         }
         public class WaveMouseLeaveEventArgs : EventArgs
         {
@@ -408,7 +407,7 @@ namespace TorreDex
             }
 
             // 在上半区单击单击，代表在X,Y,Z方向波形上切换
-            if (e.Y > pictureBoxGraph.Height / 2)
+            if (e.Y < pictureBoxGraph.Height / 2)
             {
                 _controller.CurCheckArea = (int)EPPTChartPart.EUp;
             }
@@ -424,9 +423,6 @@ namespace TorreDex
                 return;
             }
 
-            // The snapshot is taken before the pick is written, so Undo can restore the previous
-            // pick.
-            _controller.SaveOperate();
             float curTime = _startTime + e.X * _msPerPixel;
 
             // Clicks at or before time zero leave the pick unchanged.
@@ -434,6 +430,9 @@ namespace TorreDex
             {
                 return;
             }
+            // The snapshot is taken before the pick is written, so Undo can restore the previous
+            // pick.
+            _controller.SaveOperate();
 
             //将鼠标当前位置的对应时间点为作为走时拾取的值
             //点击波形图，根据当前选择的方法切换走时拾取标识（红色竖线）
@@ -710,14 +709,16 @@ namespace TorreDex
         {
             int cWidth = pictureBoxGraph.Width;
             int cHeight = pictureBoxGraph.Height;
-            Pen pen = new Pen((Brush)new SolidBrush(GridLineColor), 1);
+            Pen pen = new Pen(GridLineColor, 1);
             grap.DrawLine(pen, 0, 0, cWidth, 0);//外边框绘制
+            pen.Dispose();
 
             //波形画笔
-            pen = new Pen((Brush)new SolidBrush(_xWaveColor), 1);
+            pen = new Pen(_xWaveColor, 1);
             // A negative index means no point is selected, so only the zero line is drawn.
             if (_controller.CurPointIndex < 0)
             {
+                pen.Dispose();
                 return;
             }
 
@@ -798,9 +799,14 @@ namespace TorreDex
         {
             int cWidth = pictureBoxGraph.Width;
             int cHeight = pictureBoxGraph.Height;
+            // A negative index means no point is selected, so there is no spectrum to draw.
+            if (_controller.CurPointIndex < 0)
+            {
+                return;
+            }
 
             //波形画笔
-            Pen pen = new Pen((Brush)new SolidBrush(_xWaveColor), 1);
+            Pen pen = new Pen(_xWaveColor, 1);
 
             //根据当前波形数据，建立FFt之后的数据，然后绘制在图上
             CPPTPointData point = new CPPTPointData(_controller.PptData.Points[_controller.CurPointIndex]);
@@ -826,7 +832,7 @@ namespace TorreDex
 
             float x0 = 0, x1 = x0;
             // y is measured up from the bottom edge, so a zero value sits on the baseline.
-            float y0 = cHeight - point.Data[0] * fExpandY, y1 = y0;
+            float y0 = cHeight - point.Data[0] * _controller.SysConfig.WaveMultipleUnit * fExpandY, y1 = y0;
 
             if (x0 > 0)
             {
@@ -1046,6 +1052,8 @@ namespace TorreDex
                                                                                         _controller.SampleInteval,
                                                                                         _controller.CurPointDelay);
             DialogResult result = dlg.ShowDialog();
+            // Its values are plain fields, still readable once the dialog is disposed.
+            dlg.Dispose();
             // Cancel returns before the snapshot, so Undo history is untouched.
             if (result == DialogResult.Cancel)
             {

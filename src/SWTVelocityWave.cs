@@ -119,7 +119,7 @@ namespace TorreDex
         }
         protected virtual void OnWaveClickEvent(SWTVelocityWave.WaveClickEventArgs e)
         {
-            WaveClickEvent(this, e);
+            WaveClickEvent?.Invoke(this, e);
         }
 
         public event SWTVelocityWave.WaveDbClickEventHandler WaveDbClickEvent;
@@ -133,7 +133,7 @@ namespace TorreDex
         }
         protected virtual void OnWaveDbClickEvent(SWTVelocityWave.WaveDbClickEventArgs e)
         {
-            WaveDbClickEvent(this, e);
+            WaveDbClickEvent?.Invoke(this, e);
         }
 
 
@@ -148,7 +148,7 @@ namespace TorreDex
         }
         protected virtual void OnAnalyseInfoRefreshEvent(SWTVelocityWave.AnalyseInfoRefreshEventArgs e)
         {
-            AnalyseInfoRefreshEvent(this, e);
+            AnalyseInfoRefreshEvent?.Invoke(this, e);
         }
 
         /// <summary>
@@ -917,24 +917,28 @@ namespace TorreDex
                 // Each step moves the current point's speed by the velocity worth one pixel on the
                 // top axis. Example: 240 px over 3000 gives 0.08 px per unit, so each step is
                 // 12.5.
-                velocityNow = _controller.PptData.Points[_controller.CurPointIndex].PwSpeed += 1 / _pixelPerVelocityUnit;
+                velocityNow = _controller.PptData.Points[_controller.CurPointIndex].PwSpeed + 1 / _pixelPerVelocityUnit;
                 if(velocityNow >= 4000)
                 {
                     return;
                 }
+                // Stored only within the limit, so the speed and its times stay in step.
+                _controller.PptData.Points[_controller.CurPointIndex].PwSpeed = velocityNow;
             }
             else
             {
-                velocityNow = _controller.PptData.Points[_controller.CurPointIndex].PwSpeed -= 1 / _pixelPerVelocityUnit;
+                velocityNow = _controller.PptData.Points[_controller.CurPointIndex].PwSpeed - 1 / _pixelPerVelocityUnit;
                 if (velocityNow <= 0)
                 {
                     return;
                 }
+                _controller.PptData.Points[_controller.CurPointIndex].PwSpeed = velocityNow;
             }
             
             if(_controller.CurPointIndex == 0)
             {
                 _controller.PptData.Points[_controller.CurPointIndex].PwAdjTime = _controller.PptData.Points[_controller.CurPointIndex].Depth * 1000 / velocityNow;
+                _controller.PptData.Points[_controller.CurPointIndex].PwTime = _controller.Alogrithm.GetTime(_controller.PptData.Points[_controller.CurPointIndex].PwAdjTime, _controller.PptData.Points[_controller.CurPointIndex].Depth, _controller.PptData.Config);
             }
             else
             {

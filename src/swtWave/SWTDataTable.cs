@@ -61,12 +61,15 @@ namespace TorreDex.swtWave
 
             // Requires CurPointIndex to be a valid row, 0 to PointsCount-1; with no points there
             // is no row to select.
+            if (_controller.PointsCount == 0) return;
             this.tbDataTable.Rows[_controller.CurPointIndex].Selected = true;
             this.tbDataTable.FirstDisplayedScrollingRowIndex = _controller.CurPointIndex;
         }
 
         private void tbDataTable_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // A table reset without a controller has no point to select.
+            if (_controller == null) return;
             if (this.tbDataTable.SelectedRows.Count > 0)
             {
                 // Rows are added in point order and cannot be sorted, so the row index is the

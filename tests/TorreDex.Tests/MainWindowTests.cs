@@ -32,9 +32,10 @@ namespace TorreDex.Tests
             window.Dispose();
         }
 
-        private static void Key(MelnoLor window, Keys key)
+        // A key as the focused control receives it; with no control, as the window itself does.
+        private static void Key(MelnoLor window, Keys key, Control focused = null)
         {
-            Message msg = new Message();
+            Message msg = new Message { HWnd = focused == null ? IntPtr.Zero : focused.Handle };
             object[] args = { msg, key };
             typeof(MelnoLor).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
         }
@@ -146,6 +147,11 @@ namespace TorreDex.Tests
             Assert.Equal(1, c.CurPointIndex);
             Key(window, Keys.Control | Keys.Down);
             Assert.Equal(1, c.CurCheckArea);
+            // F shows the spectrum, but stays a letter while typing the description
+            Key(window, Keys.F, Ui.Field<TextBox>(window, "txtDesc"));
+            Assert.Equal(0, c.PointWaveType);
+            Key(window, Keys.F);
+            Assert.Equal(1, c.PointWaveType);
             Close(window);
         }
 
@@ -218,6 +224,12 @@ namespace TorreDex.Tests
             Key(window, Keys.NumPad1);
             Assert.True(first.PwSpeed > 500);
             Assert.Equal(first.Depth * 1000 / first.PwSpeed, first.PwAdjTime, 4);
+            CPPTController c = Controller(window);
+            Assert.Equal(c.Alogrithm.GetTime(first.PwAdjTime, first.Depth, c.PptData.Config), first.PwTime);
+            // a step past the 4000 m/s limit is not taken
+            first.PwSpeed = 3999;
+            Key(window, Keys.NumPad1);
+            Assert.Equal(3999f, first.PwSpeed);
             Close(window);
         }
 
@@ -233,6 +245,20 @@ namespace TorreDex.Tests
             }
             Assert.True(window.IsDisposed);
             Assert.Equal(-TestData.Sample(3, 4), new CPPTController(ppm).PptData.Points[3].Data[4]);
+        }
+
+        [Fact]
+        public void ClosingASwtWithYesThenCancellingSaveAsKeepsTheWindow()
+        {
+            MelnoLor window = Open(TestData.WriteSwt());
+            Ui.Click(window, "tsmiReverse");
+            // Yes to the save prompt, then Cancel in the Save As dialog it opens
+            using (Ui.Answer(d => d.DialogResult = d.Text == "提示" ? DialogResult.Yes : DialogResult.Cancel))
+            {
+                window.Close();
+            }
+            Assert.True(window.Visible);
+            Close(window);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TorreDex.swtWave;
 using Xunit;
@@ -43,6 +44,8 @@ namespace TorreDex.Tests
             Ui.Reset(view, c, 600, 250);
             Ui.Mouse(view, "pictureBoxGraph", "OnMouseClick", 0, 10);
             Assert.Equal(2f * (c.CurPointIndex + 1), c.CurPointTime);
+            // the click lay in the upper half
+            Assert.Equal((int)EPPTChartPart.EUp, c.CurCheckArea);
         }
 
         [Fact]
@@ -53,6 +56,9 @@ namespace TorreDex.Tests
             Ui.Reset(view, c, 600, 250);
             c.PointWaveType = 1;
             view.RePaint();
+            Ui.Draw(view);
+            // with no point selected there is no spectrum to draw
+            c.CurPointIndex = -1;
             Ui.Draw(view);
             Ui.Reset(view, new CPPTController(""), 600, 250);
             Assert.False(Ui.Field<ContextMenuStrip>(view, "contextMenu").Enabled);
@@ -80,6 +86,22 @@ namespace TorreDex.Tests
             Assert.Equal(50 * Ui.Field<float>(view, "_msPerPixel"), c.CurPointTime, 4);
             Assert.Equal(1, c.GetUndoOpCnt());
             Ui.Draw(view);
+        }
+
+        [Fact]
+        public void ListWaveIgnoresClicksWithoutDataAndNeedsNoHandler()
+        {
+            SWTListWave view = new SWTListWave();
+            CPPTController empty = new CPPTController("");
+            Ui.Reset(view, empty, 600, 300);
+            Ui.Mouse(view, "pictureBoxGraph", "OnMouseClick", 50, 50);
+            Assert.Equal(0, empty.CurPointIndex);
+
+            CPPTController c = TestData.OpenPpm();
+            Ui.Reset(view, c, 600, 300);
+            float zone = Ui.Field<PictureBox>(view, "pictureBoxGraph").Height / (float)TestData.PointCount;
+            Ui.Mouse(view, "pictureBoxGraph", "OnMouseClick", 50, zone * 2.5f);
+            Assert.Equal(2, c.CurPointIndex);
         }
 
         [Fact]
@@ -189,6 +211,17 @@ namespace TorreDex.Tests
             Assert.Equal(3, c.CurPointIndex);
             Assert.Equal(1, selected);
             Ui.Draw(view);
+
+            // a click on the header of a table reset without a controller selects nothing
+            Ui.Reset(view, null, 400, 300);
+            // (the handler is called as the grid calls it; Mono's grid fails on header cells first)
+            typeof(SWTDataTable).GetMethod("tbDataTable_CellMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(view, new object[] { grid, new DataGridViewCellMouseEventArgs(0, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+            Assert.Equal(1, selected);
+            // data whose points are all gone leaves the table empty
+            c.PptData.Points.Clear();
+            Ui.Reset(view, c, 400, 300);
+            Assert.Equal(0, grid.Rows.Count);
         }
     }
 }
