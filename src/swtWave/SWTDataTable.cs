@@ -44,7 +44,8 @@ namespace TorreDex.swtWave
             tbDataTable.ClearSelection();
             tbDataTable.Rows.Clear();
 
-            if (_controller == null || _controller.PptData == null) return;
+            // With no points there is no row to select.
+            if (_controller == null || _controller.PptData == null || _controller.PointsCount == 0) return;
 
             for (int i = 0; i < _controller.PointsCount; ++i)
             {
@@ -59,9 +60,7 @@ namespace TorreDex.swtWave
                 tbDataTable[3, k].Value = pData.PwSpeed.ToString("f2");
             }
 
-            // Requires CurPointIndex to be a valid row, 0 to PointsCount-1; with no points there
-            // is no row to select.
-            if (_controller.PointsCount == 0) return;
+            // Requires CurPointIndex to be a valid row, 0 to PointsCount-1.
             this.tbDataTable.Rows[_controller.CurPointIndex].Selected = true;
             this.tbDataTable.FirstDisplayedScrollingRowIndex = _controller.CurPointIndex;
         }

@@ -35,6 +35,16 @@ namespace TorreDex.Tests
             return Ui.Field<List<int>>(report, "_dataSeq");
         }
 
+        // The report's document printed to preview pages, as the preview dialog shows them.
+        private static PreviewPageInfo[] Preview(CSWTReport report)
+        {
+            PrintDocument doc = Ui.Field<PrintDocument>(report, "_printDoc");
+            PreviewPrintController preview = new PreviewPrintController();
+            doc.PrintController = preview;
+            doc.Print();
+            return preview.GetPreviewPageInfo();
+        }
+
         [Fact]
         public void PreviewDrawsEveryPageOfTheDefaultLayout()
         {
@@ -43,14 +53,10 @@ namespace TorreDex.Tests
             CSWTReport report = new CSWTReport(args, c);
             // Output(false) counts the pages, then the preview prints the document to pages
             Assert.Equal(new[] { 0, 1, 2, 3 }, Pages(report));
-            PrintDocument doc = Ui.Field<PrintDocument>(report, "_printDoc");
             // turning the preview's page with the wheel leaves printing to start at the first page
             Control previewControl = Ui.Field<PrintPreviewDialog>(report, "_printPrevDlg").PrintPreviewControl;
             Ui.Raise(previewControl, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
-            PreviewPrintController preview = new PreviewPrintController();
-            doc.PrintController = preview;
-            doc.Print();
-            Assert.Equal(4, preview.GetPreviewPageInfo().Length);
+            Assert.Equal(4, Preview(report).Length);
             // the page cursor is back at the start for the next preview
             Assert.Equal(0, Ui.Field<int>(report, "_curPageIndex"));
         }
@@ -64,11 +70,7 @@ namespace TorreDex.Tests
             args.DataWaveList.PageWaveCount = 2;
             CSWTReport report = new CSWTReport(args, c);
             Pages(report);
-            PrintDocument doc = Ui.Field<PrintDocument>(report, "_printDoc");
-            PreviewPrintController preview = new PreviewPrintController();
-            doc.PrintController = preview;
-            doc.Print();
-            Bitmap page = new Bitmap(preview.GetPreviewPageInfo()[0].Image);
+            Bitmap page = new Bitmap(Preview(report)[0].Image);
             bool red = false;
             for (int x = 0; x < page.Width && !red; x++)
             {
