@@ -11,7 +11,7 @@ namespace TorreDex
         [STAThread]
         static void Main(string[] args)
         {
-            Application.Run(new MelnoLor(args.Length > 0 ? args[0] : ""));
+            Application.Run(new SWTFrmMain(args.Length > 0 ? args[0] : ""));
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the BSE.Windows.Forms library, which no package registry serves: only the members
-// MelnoLor and SWTPointWave use. Panel is a panel with a caption bar that shows Text in
+// SWTFrmMain and SWTPointWave use. Panel is a panel with a caption bar that shows Text in
 // CaptionFont, drawn with CustomColors, and a close icon that raises CloseClick.
 using System;
 using System.Drawing;

@@ -10,20 +10,20 @@ namespace TorreDex.Tests
     public class MainWindowTests
     {
         // The window as the start creates it, on a copy of a test file.
-        private static MelnoLor Open(string file)
+        private static SWTFrmMain Open(string file)
         {
-            MelnoLor window = new MelnoLor(file);
+            SWTFrmMain window = new SWTFrmMain(file);
             window.Show();
             return window;
         }
 
-        private static CPPTController Controller(MelnoLor window)
+        private static CPPTController Controller(SWTFrmMain window)
         {
             return Ui.Field<CPPTController>(window, "_controller");
         }
 
         // Closes the window, answering No to the save prompt.
-        private static void Close(MelnoLor window)
+        private static void Close(SWTFrmMain window)
         {
             using (Ui.Answer(d => d.DialogResult = DialogResult.No))
             {
@@ -33,18 +33,18 @@ namespace TorreDex.Tests
         }
 
         // A key as the focused control receives it; with no control, as the window itself does.
-        private static void Key(MelnoLor window, Keys key, Control focused = null)
+        private static void Key(SWTFrmMain window, Keys key, Control focused = null)
         {
             Message msg = new Message { HWnd = focused == null ? IntPtr.Zero : focused.Handle };
             object[] args = { msg, key };
-            typeof(MelnoLor).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
+            typeof(SWTFrmMain).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
         }
 
         [Fact]
         public void OpensTheFileNamedAtStartOrWaitsWithTheMenusDisabled()
         {
             string ppm = TestData.WritePpm();
-            MelnoLor window = Open(ppm);
+            SWTFrmMain window = Open(ppm);
             Assert.EndsWith(" - " + Path.GetFileName(ppm), window.Text);
             Assert.True(Ui.Field<ToolStripMenuItem>(window, "tsmiEdit").Enabled);
             Assert.True(Ui.Field<ToolStrip>(window, "toolBar").Enabled);
@@ -69,7 +69,7 @@ namespace TorreDex.Tests
         [Fact]
         public void MenuEditChangesTheDataAndUndoRedoFollowIt()
         {
-            MelnoLor window = Open(TestData.WritePpm());
+            SWTFrmMain window = Open(TestData.WritePpm());
             CPPTController c = Controller(window);
             ToolStripMenuItem undo = Ui.Field<ToolStripMenuItem>(window, "tsmiUndo");
             ToolStripMenuItem redo = Ui.Field<ToolStripMenuItem>(window, "tsmiRedo");
@@ -101,7 +101,7 @@ namespace TorreDex.Tests
         [Fact]
         public void PointWaveRightClickOnlyOpensTheMenuWhoseUndoRedoActOnTheEdit()
         {
-            MelnoLor window = Open(TestData.WritePpm());
+            SWTFrmMain window = Open(TestData.WritePpm());
             CPPTController c = Controller(window);
             SWTPointWave pointWave = Ui.Field<SWTPointWave>(window, "swtPointWave");
             float pick = c.CurPointTime;
@@ -123,7 +123,7 @@ namespace TorreDex.Tests
         public void SaveWritesThePpmInPlace()
         {
             string ppm = TestData.WritePpm();
-            MelnoLor window = Open(ppm);
+            SWTFrmMain window = Open(ppm);
             Ui.Click(window, "tsmiSmooth");
             float smoothed = Controller(window).PptData.Points[0].Data[10];
             Ui.Click(window, "tsmiSave");
@@ -135,7 +135,7 @@ namespace TorreDex.Tests
         [Fact]
         public void ArrowKeysMoveThroughThePointsAndThePick()
         {
-            MelnoLor window = Open(TestData.WritePpm());
+            SWTFrmMain window = Open(TestData.WritePpm());
             CPPTController c = Controller(window);
             Key(window, Keys.Down);
             Key(window, Keys.Down);
@@ -158,7 +158,7 @@ namespace TorreDex.Tests
         [Fact]
         public void VelocityMenuFillsTheAnalysisPanelAndTheCloseIconHidesIt()
         {
-            MelnoLor window = Open(TestData.WritePpx());
+            SWTFrmMain window = Open(TestData.WritePpx());
             SWTVelocityWave velocity = Ui.Field<SWTVelocityWave>(window, "swtVelocityWave");
             float pxPerM = Ui.Field<float>(velocity, "_pixelPerDepthUnit");
             Ui.Mouse(velocity, "pictureBoxGraph", "OnMouseDown", 10, 1 * pxPerM, MouseButtons.Right);
@@ -181,7 +181,7 @@ namespace TorreDex.Tests
         [Fact]
         public void TestParametersButtonEditsTheProjectShownInTheInfoPanel()
         {
-            MelnoLor window = Open(TestData.WritePpm());
+            SWTFrmMain window = Open(TestData.WritePpm());
             using (Ui.Answer(d =>
             {
                 Ui.Field<TextBox>(d, "txtPrjName").Text = "新工程";
@@ -207,7 +207,7 @@ namespace TorreDex.Tests
             {
                 Close(Open(file));
             }
-            MelnoLor window = Open(files[4]);
+            SWTFrmMain window = Open(files[4]);
             ToolStripMenuItem recent = Ui.Field<ToolStripMenuItem>(window, "tsmiRecentFiles");
             recent.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == Path.GetFileName(files[2])).PerformClick();
             string[] expected = { files[2], files[4], files[5], files[3], files[1] };
@@ -219,7 +219,7 @@ namespace TorreDex.Tests
         [Fact]
         public void NumPadRaisesTheFirstPointsSpeedWithItsCorrectedTimeInMs()
         {
-            MelnoLor window = Open(TestData.WritePpm());
+            SWTFrmMain window = Open(TestData.WritePpm());
             CPPTPointData first = Controller(window).PptData.Points[0];
             Key(window, Keys.NumPad1);
             Assert.True(first.PwSpeed > 500);
@@ -237,7 +237,7 @@ namespace TorreDex.Tests
         public void ClosingWithYesSavesTheEditAndCompletesTheClose()
         {
             string ppm = TestData.WritePpm();
-            MelnoLor window = Open(ppm);
+            SWTFrmMain window = Open(ppm);
             Ui.Click(window, "tsmiReverse");
             using (Ui.Answer(d => d.DialogResult = DialogResult.Yes))
             {
@@ -250,7 +250,7 @@ namespace TorreDex.Tests
         [Fact]
         public void ClosingASwtWithYesThenCancellingSaveAsKeepsTheWindow()
         {
-            MelnoLor window = Open(TestData.WriteSwt());
+            SWTFrmMain window = Open(TestData.WriteSwt());
             Ui.Click(window, "tsmiReverse");
             // Yes to the save prompt, then Cancel in the Save As dialog it opens
             using (Ui.Answer(d => d.DialogResult = d.Text == "提示" ? DialogResult.Yes : DialogResult.Cancel))
@@ -264,7 +264,7 @@ namespace TorreDex.Tests
         [Fact]
         public void ClosingAsksToSaveAndCancelKeepsTheWindow()
         {
-            MelnoLor window = Open(TestData.WritePpm());
+            SWTFrmMain window = Open(TestData.WritePpm());
             using (Ui.Answer(d => d.DialogResult = DialogResult.Cancel))
             {
                 window.Close();

@@ -15,7 +15,7 @@ namespace TorreDex
 	/// Main window. It owns one CPPTController per opened file and keeps the point, list, velocity
 	/// and table views in sync with it after every edit.
 	/// </summary>
-	public class MelnoLor : Form
+	public class SWTFrmMain : Form
 	{
 		private IContainer components;
 
@@ -312,7 +312,7 @@ namespace TorreDex
 		/// The file is loaded before the save worker is wired. The status bar shows the name even
 		/// if the load fails.
 		/// </summary>
-		public MelnoLor(string filename)
+		public SWTFrmMain(string filename)
 		{
 			this.InitializeComponent();
 			this.statusBarInfo.Text = "当前文件：" + filename;
@@ -326,7 +326,7 @@ namespace TorreDex
 			this.bgwSaveStatus.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwSaveStatus_RunWorkerCompleted);
 		}
 
-		private void GarlaRix_Load(object sender, EventArgs e)
+		private void SWTFrmMain_Load(object sender, EventArgs e)
 		{
 			base.KeyPreview = true;
 			this.loadRecentFileList();
@@ -336,7 +336,7 @@ namespace TorreDex
 		/// The prompt appears whenever data is loaded, whether or not anything changed. The
 		/// recent-file list is persisted first, so it is kept even if the close is cancelled.
 		/// </summary>
-		private void GarlaRix_FormClosing(object sender, FormClosingEventArgs e)
+		private void SWTFrmMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (this._controller != null && this._controller.PptData != null)
 			{
@@ -1551,7 +1551,7 @@ namespace TorreDex
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(MelnoLor));
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(SWTFrmMain));
 			this.mainMenu = new MenuStrip();
 			this.tsmiFile = new ToolStripMenuItem();
 			this.tsmiOpen = new ToolStripMenuItem();
@@ -2711,12 +2711,12 @@ namespace TorreDex
 			base.KeyPreview = true;
 			base.MainMenuStrip = this.mainMenu;
 			base.Margin = new Padding(3, 4, 3, 4);
-			base.Name = "MelnoLor";
+			base.Name = "SWTFrmMain";
 			base.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "JALBENEX 旁孔分析软件";
 			base.WindowState = FormWindowState.Maximized;
-			base.FormClosing += new FormClosingEventHandler(this.GarlaRix_FormClosing);
-			base.Load += new EventHandler(this.GarlaRix_Load);
+			base.FormClosing += new FormClosingEventHandler(this.SWTFrmMain_FormClosing);
+			base.Load += new EventHandler(this.SWTFrmMain_Load);
 			this.mainMenu.ResumeLayout(false);
 			this.mainMenu.PerformLayout();
 			this.toolBar.ResumeLayout(false);
@@ -2797,7 +2797,7 @@ namespace TorreDex
 			bool invokeRequired = this.statusProgressBar.ProgressBar.InvokeRequired;
 			if (invokeRequired)
 			{
-				MelnoLor.ChangePBDg method = new MelnoLor.ChangePBDg(this.ChangePB);
+				SWTFrmMain.ChangePBDg method = new SWTFrmMain.ChangePBDg(this.ChangePB);
 				this.statusProgressBar.ProgressBar.Invoke(method, new object[]
 				{
 					per
