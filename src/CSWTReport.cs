@@ -38,26 +38,26 @@ namespace TorreDex
         // 打印时页面标题后缀
         string _headerTextSuffix;
 
-        // 放大系数
-        public float _factor1 = 25.4f;
-        public float _factor2 = 72;
-        public float _factor3 = 0.352778f;
-        public float _factor4 = 2.83465f;
-        public float _factor5 = 96;
-        public float _factor6 = 0.2645f;
-        public float _factor7 = 1.33333f;
-        public float _factor8 = 0.75f;
+        // 单位换算系数（毫米、磅、像素）
+        public float _mmPerInch = 25.4f;
+        public float _pointPerInch = 72;
+        public float _mmPerPoint = 0.352778f;
+        public float _pointPerMm = 2.83465f;
+        public float _pixelPerInch = 96;
+        public float _mmPerPixel = 0.2645f;
+        public float _pixelPerPoint = 1.33333f;
+        public float _pointPerPixel = 0.75f;
         /// <summary>
         /// Sets the pixel/millimetre/point conversions for the given resolution. At 96 dpi:
-        /// _factor6 = 25.4 / 96 ≈ 0.2646 mm per pixel, _factor7 = 96 / 72 ≈ 1.333 pixels per point,
-        /// and _factor8 = 72 / 96 = 0.75 points per pixel.
+        /// _mmPerPixel = 25.4 / 96 ≈ 0.2646 mm per pixel, _pixelPerPoint = 96 / 72 ≈ 1.333 pixels
+        /// per point, and _pointPerPixel = 72 / 96 = 0.75 points per pixel.
         /// </summary>
         private void initFactor(float dpi)
         {
-            _factor5 = dpi;
-            _factor6 = 25.4f / dpi;
-            _factor7 = dpi / 72f;
-            _factor8 = 72f / dpi;
+            _pixelPerInch = dpi;
+            _mmPerPixel = _mmPerInch / dpi;
+            _pixelPerPoint = dpi / _pointPerInch;
+            _pointPerPixel = _pointPerInch / dpi;
         }
 
 
@@ -72,7 +72,7 @@ namespace TorreDex
         // 数据字典，用于存储者对应深度的纵坐标
         private Dictionary<float, float> dic = new Dictionary<float, float>();
 
-        public bool ExportWord_Do1(string filename)
+        public bool ExportWord(string filename)
         {
             bool res = true;
             // The factors must match _dpi before anything is sized. The margins in LayoutArgs are
@@ -109,28 +109,28 @@ namespace TorreDex
                     if (_dataSeq[_curPageIndex] == 0)
                     {
                         insertTitle(document, LayoutArgs.Title.Text + title1 + "波列图");
-                        insertWaveListCompress_Do1(document);
+                        insertWaveListCompress(document);
                         // 分节符
                         insertBreak(document, filename);
                     }
                     if (_dataSeq[_curPageIndex] == 1)
                     {
                         insertTitle(document, LayoutArgs.Title.Text + title1 + "波速柱状图");
-                        insertVHistogram_Do1(document);
+                        insertVHistogram(document);
                         // 分节符
                         insertBreak(document, filename);
                     }
                     if (_dataSeq[_curPageIndex] == 2)
                     {
                         insertTitle(document, LayoutArgs.Title.Text + title1 + "汇总数据表");
-                        insertSummary_Do1(document);
+                        insertSummary(document);
                         // 分节符
                         insertBreak(document, filename);
                     }
                     if (_dataSeq[_curPageIndex] == 3)
                     {
                         insertTitle(document, LayoutArgs.Title.Text + title1 + "原始数据表");
-                        insertSourceData_Do1(document);
+                        insertSourceData(document);
                         // 分节符
                         insertBreak(document, filename);
                     }
@@ -161,7 +161,7 @@ namespace TorreDex
         /// the logo in column 2 merged over rows 0–3. Row 5 spans all columns and holds the chart
         /// metafile, sized to fill the rest of the page.
         /// </summary>
-        private void insertVHistogram_Do1(Novacode.DocX document)
+        private void insertVHistogram(Novacode.DocX document)
         {
             CSWTReportLayout layout = LayoutArgs.Layout;
             int rowCount = 6, colCount = 3;
@@ -180,9 +180,9 @@ namespace TorreDex
             double pageWidth = document.PageWidth - document.MarginLeft - document.MarginRight;
             // Space is reserved for the title paragraph at twice its font size.
             pageHeight -= LayoutArgs.Title.Size * 2;
-            // The row height is 1.5 times the body font, converted with _factor7. For example, a
-            // body size of 12 gives 12 × 1.5 × 1.333 = 24.
-            double rowHeight = layout.BodySize * 1.5 * _factor7;
+            // The row height is 1.5 times the body font, converted with _pixelPerPoint. For example,
+            // a body size of 12 gives 12 × 1.5 × 1.333 = 24.
+            double rowHeight = layout.BodySize * 1.5 * _pixelPerPoint;
             for (int r = 0; r < rowCount - 1; r++)
             {
                 t.Rows[r].Height = rowHeight;
@@ -197,7 +197,7 @@ namespace TorreDex
             }
             // The remaining height is converted the same way, and the last row receives whatever
             // the five fixed rows leave over.
-            pageHeight *= _factor7;
+            pageHeight *= _pixelPerPoint;
             pageHeight -= (rowCount - 1) * rowHeight;
             t.Rows[rowCount - 1].Height = pageHeight;
             // Merging the last row keeps a paragraph from each merged cell. The loop below drops
@@ -212,12 +212,12 @@ namespace TorreDex
             // addresses cells by their unmerged row and column indices.
             insertHeader(t, layout.BodySize);
             string fname = createEmfPath();
-            this.drawVHistogram_Np1(fname);
+            this.drawVHistogram(fname);
             Novacode.Paragraph p = t.Rows[rowCount - 1].Cells[0].Paragraphs[0];
             Novacode.Image img = document.AddImage(fname);
             // The picture spans the full text width and the whole remaining height of the last
             // row.
-            int imgWidth = (int)(pageWidth * _factor7);
+            int imgWidth = (int)(pageWidth * _pixelPerPoint);
             int imgHeight = (int)(pageHeight);
             p.AppendPicture(img.CreatePicture(imgHeight, imgWidth));
             // Column 2 of rows 0–3 becomes one cell for the logo, which is four rows high and one
@@ -228,7 +228,7 @@ namespace TorreDex
             p1.Font(ft);
             // The logo is loaded from "img.png", resolved against the current working directory.
             img = document.AddImage("img.png");
-            imgWidth = (int)(pageWidth / 3 * _factor7);
+            imgWidth = (int)(pageWidth / 3 * _pixelPerPoint);
             imgHeight = (int)(rowHeight * 4);
             p1.AppendPicture(img.CreatePicture(imgHeight, imgWidth));
             // Row 0 is merged last, so that the project-name cell spans the two left columns only
@@ -240,7 +240,7 @@ namespace TorreDex
         /// drawing area is the report area minus the title and three rows, scaled by _adjust to
         /// match the Word cell.
         /// </summary>
-        private void drawVHistogram_Np1(string fileName)
+        private void drawVHistogram(string fileName)
         {
             CSWTReportLayout layout = LayoutArgs.Layout;
             int x0 = LayoutArgs.MarginLeft;
@@ -276,7 +276,7 @@ namespace TorreDex
         /// Builds the wave-list page as an 8×3 table. Rows 0–4 are the header, rows 5–6 are merged
         /// into one integrity-description cell, and row 7 holds the waveform metafile.
         /// </summary>
-        private void insertWaveListCompress_Do1(Novacode.DocX document)
+        private void insertWaveListCompress(Novacode.DocX document)
         {
             CSWTReportLayout layout = LayoutArgs.Layout;
             int rowCount = 8, colCount = 3;
@@ -295,7 +295,7 @@ namespace TorreDex
             pageHeight -= LayoutArgs.Title.Size * 2;
             // The rows here are 1.4 times the body font, compared with 1.5 on the other pages, so
             // that the extra description rows fit.
-            double rowHeight = layout.BodySize * 1.4 * _factor7;
+            double rowHeight = layout.BodySize * 1.4 * _pixelPerPoint;
             for (int r = 0; r < rowCount - 1; r++)
             {
                 t.Rows[r].Height = rowHeight;
@@ -308,7 +308,7 @@ namespace TorreDex
             {
                 t.SetColumnWidth(c, pageWidth / colCount * 20);
             }
-            pageHeight *= _factor7;
+            pageHeight *= _pixelPerPoint;
             pageHeight -= (rowCount - 1) * rowHeight;
             t.Rows[rowCount - 1].Height = pageHeight;
             t.Rows[rowCount - 1].MergeCells(0, colCount - 1);
@@ -325,10 +325,10 @@ namespace TorreDex
             p3.Font(ft);
             p3.FontSize(layout.BodySize);
             string fname = createEmfPath();
-            drawWaveListCompress_Np1(fname);
+            drawWaveListCompress(fname);
             Novacode.Paragraph p = t.Rows[rowCount - 1].Cells[0].Paragraphs[0];
             Novacode.Image img = document.AddImage(fname);
-            int imgWidth = (int)(pageWidth * _factor7);
+            int imgWidth = (int)(pageWidth * _pixelPerPoint);
             int imgHeight = (int)(pageHeight);
             p.AppendPicture(img.CreatePicture(imgHeight, imgWidth));
             t.Rows[5].MergeCells(0, 2);
@@ -342,12 +342,12 @@ namespace TorreDex
             p1.Alignment = Novacode.Alignment.center;
             p1.Font(ft);
             img = document.AddImage("img.png");
-            imgWidth = (int)(pageWidth / 3 * _factor7);
+            imgWidth = (int)(pageWidth / 3 * _pixelPerPoint);
             imgHeight = (int)(rowHeight * 4);
             p1.AppendPicture(img.CreatePicture(imgHeight, imgWidth));
             t.Rows[0].MergeCells(0, 1);
         }
-        private void drawWaveListCompress_Np1(string fileName)
+        private void drawWaveListCompress(string fileName)
         {
             CSWTReportLayout layout = LayoutArgs.Layout;
             int x0 = LayoutArgs.MarginLeft;
@@ -379,7 +379,7 @@ namespace TorreDex
         /// Builds the summary page: a project-name paragraph followed by a 2×8 table with one
         /// header row and one data row for the single pile.
         /// </summary>
-        private void insertSummary_Do1(Novacode.DocX document)
+        private void insertSummary(Novacode.DocX document)
         {
             CSWTReportLayout layout = LayoutArgs.Layout;
             int rowCount = 2, colCount = 8;
@@ -406,7 +406,7 @@ namespace TorreDex
             int titleHeight = LayoutArgs.Title.Size;
             // The header row is three body lines tall. The loop after it doubles the data row to
             // six lines, so a long description can wrap.
-            double rowHeight = layout.BodySize * 3 * _factor7;
+            double rowHeight = layout.BodySize * 3 * _pixelPerPoint;
             for (int r = 0; r < rowCount; r++)
             {
                 t.Rows[r].Height = rowHeight;
@@ -525,7 +525,7 @@ namespace TorreDex
         /// Builds one source-data page: the header table, with a nested 31×5 table in its last row
         /// holding a title row and 30 measurement rows.
         /// </summary>
-        private void insertSourceData_Do1(Novacode.DocX document)
+        private void insertSourceData(Novacode.DocX document)
         {
             CSWTReportLayout layout = LayoutArgs.Layout;
             int rowCount = 6, colCount = 3;
@@ -542,7 +542,7 @@ namespace TorreDex
             double pageHeight = document.PageHeight - document.MarginTop - document.MarginBottom;
             double pageWidth = document.PageWidth - document.MarginLeft - document.MarginRight;
             pageHeight -= LayoutArgs.Title.Size * 2;
-            double rowHeight = layout.BodySize * 1.5 * _factor7;
+            double rowHeight = layout.BodySize * 1.5 * _pixelPerPoint;
             for (int r = 0; r < rowCount; r++)
             {
                 t.Rows[r].Height = rowHeight;
@@ -569,7 +569,7 @@ namespace TorreDex
             p.Alignment = Novacode.Alignment.center;
             p.Font(ft);
             Novacode.Image img = document.AddImage("img.png");
-            int imgWidth = (int)(pageWidth / 3 * _factor7);
+            int imgWidth = (int)(pageWidth / 3 * _pixelPerPoint);
             int imgHeight = (int)(rowHeight * 4);
             p.AppendPicture(img.CreatePicture(imgHeight, imgWidth));
             t.Rows[0].MergeCells(0, 1);
@@ -579,7 +579,7 @@ namespace TorreDex
             int pageRowCount = 30;
             int rowIdx = 5;
             // The data row fills everything below the five header rows.
-            t.Rows[rowIdx].Height = pageHeight * _factor7 - (rowCount - 1) * rowHeight;
+            t.Rows[rowIdx].Height = pageHeight * _pixelPerPoint - (rowCount - 1) * rowHeight;
             int rowCount2 = pageRowCount + 1, colCount2 = 5;
             Novacode.Table t2 = t.Rows[rowIdx].Cells[0].Paragraphs[0].InsertTableBeforeSelf(rowCount2, colCount2);
             // 边框
@@ -820,14 +820,14 @@ namespace TorreDex
         // 设置文档的页面边距
         private void setPageMargin(Novacode.DocX document)
         {
-            // LayoutArgs margins are in screen pixels. _factor8 turns them into points, for
+            // LayoutArgs margins are in screen pixels. _pointPerPixel turns them into points, for
             // example 96 px × 0.75 = 72 pt.
             if (LayoutArgs != null)
             {
-                document.MarginTop = LayoutArgs.MarginTop * _factor8;
-                document.MarginBottom = LayoutArgs.MarginBottom * _factor8;
-                document.MarginLeft = LayoutArgs.MarginLeft * _factor8;
-                document.MarginRight = LayoutArgs.MarginRight * _factor8;
+                document.MarginTop = LayoutArgs.MarginTop * _pointPerPixel;
+                document.MarginBottom = LayoutArgs.MarginBottom * _pointPerPixel;
+                document.MarginLeft = LayoutArgs.MarginLeft * _pointPerPixel;
+                document.MarginRight = LayoutArgs.MarginRight * _pointPerPixel;
             }
         }
         // 插入标题

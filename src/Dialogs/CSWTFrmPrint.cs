@@ -124,7 +124,7 @@ namespace TorreDex
             {
                 try
                 {
-                    new CSWTReport(_args, _controller).ExportWord_Do1(saveFileDialog.FileName);
+                    new CSWTReport(_args, _controller).ExportWord(saveFileDialog.FileName);
                 }
                 catch (Win32Exception ex)
                 {

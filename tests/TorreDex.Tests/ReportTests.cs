@@ -111,7 +111,7 @@ namespace TorreDex.Tests
             string docx = TestData.TempFile(".docx");
             try
             {
-                Assert.True(new CSWTReport(args, c).ExportWord_Do1(docx));
+                Assert.True(new CSWTReport(args, c).ExportWord(docx));
             }
             catch (Win32Exception)
             {
