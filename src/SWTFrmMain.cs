@@ -364,8 +364,7 @@ namespace TorreDex
 		{
 			this.openFileDialog1.FileName = "";
 			this.openFileDialog1.Filter = "旁孔原始文件(*.PPX)|*.PPX|旁孔判读文件(*.PPM)|*.PPM|剪切波原始文件(*.SWT)|*.SWT";
-			bool flag = this.openFileDialog1.ShowDialog() == DialogResult.Cancel;
-			if (!flag)
+			if (this.openFileDialog1.ShowDialog() != DialogResult.Cancel)
 			{
 				this._curOpenFileName = this.openFileDialog1.FileName;
 				this.loadFile(this.openFileDialog1.FileName);
@@ -383,23 +382,20 @@ namespace TorreDex
 			{
 				return;
 			}
-			bool flag = this._controller.PptData.FileType != EFileType.PPM;
-			if (flag)
+			if (this._controller.PptData.FileType != EFileType.PPM)
 			{
 				this.tsmiSaveAs_Click(null, null);
 			}
 			else
 			{
-				bool flag2 = !this.Verification();
-				if (!flag2)
+				if (this.Verification())
 				{
 					this.statusProgressBar.Visible = true;
 					this.toolStripSpace.Visible = true;
 					int arg = 20;
 					// SaveFile runs synchronously here. The worker afterwards only animates the
 					// status bar and reports the result.
-					bool flag3 = this._controller.SaveFile(this._curOpenFileName);
-					if (flag3)
+					if (this._controller.SaveFile(this._curOpenFileName))
 					{
 						arg = 20;
 					}
@@ -409,8 +405,7 @@ namespace TorreDex
 					}
 					// If an earlier animation is still running, this save gets no status
 					// indicator, but the file has already been written.
-					bool flag4 = !this.bgwSaveStatus.IsBusy;
-					if (flag4)
+					if (!this.bgwSaveStatus.IsBusy)
 					{
 						this.bgwSaveStatus.RunWorkerAsync(arg);
 					}
@@ -420,23 +415,21 @@ namespace TorreDex
 
 		private void tsmiSaveAs_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.Verification();
-			if (!flag)
+			if (this.Verification())
 			{
 				// The dialog is seeded with the current base name. The chosen path is not stored
 				// in _curOpenFileName, so a later Save still targets the file that was opened.
 				string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(this._curOpenFileName);
 				this.saveFileDialog1.FileName = fileNameWithoutExtension;
 				this.saveFileDialog1.Filter = "旁孔判读文件(*.PPM)|*.PPM|旁孔原始文件(*.PPX)|*.PPX";
-				bool flag2 = this.saveFileDialog1.ShowDialog() == DialogResult.Cancel;
-				this._saveAsCancelled = flag2;
-				if (!flag2)
+				bool cancelled = this.saveFileDialog1.ShowDialog() == DialogResult.Cancel;
+				this._saveAsCancelled = cancelled;
+				if (!cancelled)
 				{
 					this.statusProgressBar.Visible = true;
 					this.toolStripSpace.Visible = true;
 					int arg = 20;
-					bool flag3 = this._controller.SaveFile(this.saveFileDialog1.FileName);
-					if (flag3)
+					if (this._controller.SaveFile(this.saveFileDialog1.FileName))
 					{
 						arg = 20;
 					}
@@ -444,8 +437,7 @@ namespace TorreDex
 					{
 						arg = 3;
 					}
-					bool flag4 = !this.bgwSaveStatus.IsBusy;
-					if (flag4)
+					if (!this.bgwSaveStatus.IsBusy)
 					{
 						this.bgwSaveStatus.RunWorkerAsync(arg);
 					}
@@ -459,8 +451,7 @@ namespace TorreDex
 		/// </summary>
 		private void tsmiPrintSetup_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.Verification();
-			if (!flag)
+			if (this.Verification())
 			{
 				CSWTFrmPrint cSWTFrmPrint = new CSWTFrmPrint(this._controller);
 				cSWTFrmPrint.ShowDialog();
@@ -474,8 +465,7 @@ namespace TorreDex
 
 		private void tsmiPrintView_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.Verification();
-			if (!flag)
+			if (this.Verification())
 			{
 				CSWTFrmPrint cSWTFrmPrint = new CSWTFrmPrint(this._controller);
 				cSWTFrmPrint.PrintFunc(false);
@@ -485,8 +475,7 @@ namespace TorreDex
 
 		private void tsmExportWord_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.Verification();
-			if (!flag)
+			if (this.Verification())
 			{
 				CSWTFrmPrint cSWTFrmPrint = new CSWTFrmPrint(this._controller);
 				cSWTFrmPrint.ExportWord();
@@ -508,8 +497,7 @@ namespace TorreDex
 		/// </summary>
 		private void tsmiCurMoveLeft_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
@@ -521,8 +509,7 @@ namespace TorreDex
 
 		private void tsmiAllMoveLeft_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
@@ -534,8 +521,7 @@ namespace TorreDex
 
 		private void tsmiCurMoveRight_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
@@ -547,8 +533,7 @@ namespace TorreDex
 
 		private void tsmiAllMoveRight_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
@@ -560,12 +545,10 @@ namespace TorreDex
 
 		private void tsmiClearFront_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				CSWTFrmCleanWave cSWTFrmCleanWave = new CSWTFrmCleanWave("波形前清", "波形前清", this._controller, this._controller.CurPointTime);
-				bool flag2 = cSWTFrmCleanWave.ShowDialog() == DialogResult.Cancel;
-				if (!flag2)
+				if (cSWTFrmCleanWave.ShowDialog() != DialogResult.Cancel)
 				{
 					// The snapshot is taken only after the dialog is confirmed, so cancelling
 					// leaves no undo entry.
@@ -580,12 +563,10 @@ namespace TorreDex
 
 		private void tsmiClearBehind_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				CSWTFrmCleanWave cSWTFrmCleanWave = new CSWTFrmCleanWave("波形后清", "波形后清", this._controller, this._controller.CurPointTime);
-				bool flag2 = cSWTFrmCleanWave.ShowDialog() == DialogResult.Cancel;
-				if (!flag2)
+				if (cSWTFrmCleanWave.ShowDialog() != DialogResult.Cancel)
 				{
 					this._controller.SaveOperate();
 					this._controller.ClearWaveBehind(cSWTFrmCleanWave.m_Index);
@@ -598,8 +579,7 @@ namespace TorreDex
 
 		private void tsmiExpand_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
@@ -611,8 +591,7 @@ namespace TorreDex
 
 		private void tsmiCompress_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
@@ -624,8 +603,7 @@ namespace TorreDex
 
 		private void tsmiReverse_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
@@ -637,8 +615,7 @@ namespace TorreDex
 
 		private void tsmiUndo_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				// Views are repainted only when the undo leaves CurDirection unchanged.
 				int curDirection = this._controller.CurDirection;
@@ -647,8 +624,7 @@ namespace TorreDex
 				// PointWaveType is part of the undo state, because the spectrum toggle snapshots
 				// it, so the check mark is resynced from the restored value.
 				this.tsmiSpectrum.Checked = (this._controller.PointWaveType == 1);
-				bool flag2 = curDirection == this._controller.CurDirection;
-				if (flag2)
+				if (curDirection == this._controller.CurDirection)
 				{
 					this.swtListWave.Refresh();
 					this.swtPointWave.RePaint();
@@ -660,15 +636,13 @@ namespace TorreDex
 
 		private void tsmiRedo_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				int curDirection = this._controller.CurDirection;
 				this._controller.RedoOperate();
 				this.enabledCancel();
 				this.tsmiSpectrum.Checked = (this._controller.PointWaveType == 1);
-				bool flag2 = this._controller.CurDirection == curDirection;
-				if (flag2)
+				if (this._controller.CurDirection == curDirection)
 				{
 					this.swtListWave.Refresh();
 					this.swtPointWave.RePaint();
@@ -683,8 +657,7 @@ namespace TorreDex
 		/// </summary>
 		private void tsmiCopy_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.CopyPoint();
 			}
@@ -692,8 +665,7 @@ namespace TorreDex
 
 		private void tsmiPaste_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this._controller.PastePoint();
@@ -706,8 +678,7 @@ namespace TorreDex
 
 		private void tsmiSmooth_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this._controller.Smooth();
@@ -719,15 +690,13 @@ namespace TorreDex
 
 		private void tsmiInsertPointUp_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				// The snapshot is taken before InsertPoint, so an undo entry is recorded even when
 				// the insert is refused for a depth ≤ 0.
 				this._controller.SaveOperate();
 				this.enabledCancel();
-				bool flag2 = !this._controller.InsertPoint(1);
-				if (flag2)
+				if (!this._controller.InsertPoint(1))
 				{
 					MessageBox.Show("测点深度不可小于等于零", "提示", MessageBoxButtons.OK);
 				}
@@ -748,8 +717,7 @@ namespace TorreDex
 		/// </summary>
 		private void tsmiInsertPointDown_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this._controller.InsertPoint(0);
@@ -764,8 +732,7 @@ namespace TorreDex
 
 		private void tsmiDeletePoint_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this._controller.DeletePoint();
@@ -780,8 +747,7 @@ namespace TorreDex
 
 		private void tsmiRecoveryCurPoint_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this._controller.Recovery(true);
@@ -793,8 +759,7 @@ namespace TorreDex
 
 		private void tsmiRecoveryAllPoint_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this._controller.Recovery(false);
@@ -814,8 +779,7 @@ namespace TorreDex
 			this._controller.SaveOperate();
 			this.enabledCancel();
 			SWTFrmSysConfig sWTFrmSysConfig = new SWTFrmSysConfig(ref obj);
-			bool flag = sWTFrmSysConfig.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (sWTFrmSysConfig.ShowDialog() == DialogResult.OK)
 			{
 				this.swtListWave.Refresh();
 				this.swtPointWave.Refresh();
@@ -828,13 +792,11 @@ namespace TorreDex
 		/// </summary>
 		private void tsmiListExpand_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
-				bool flag2 = this._controller.SysConfig.ListWavePageCount > 20;
-				if (flag2)
+				if (this._controller.SysConfig.ListWavePageCount > 20)
 				{
 					this._controller.SysConfig.ListWavePageCount -= 10;
 					this.swtListWave.Refresh();
@@ -844,16 +806,14 @@ namespace TorreDex
 
 		private void tsmiListCompress_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller.PptData == null;
-			if (!flag)
+			if (this._controller.PptData != null)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
 				this._controller.SysConfig.ListWavePageCount += 10;
 				// Capped at the point count. For example, with 30 points a page of 25 becomes 35
 				// and then 30, which can leave it below 20 for short holes.
-				bool flag2 = this._controller.SysConfig.ListWavePageCount > this._controller.PointsCount;
-				if (flag2)
+				if (this._controller.SysConfig.ListWavePageCount > this._controller.PointsCount)
 				{
 					this._controller.SysConfig.ListWavePageCount = this._controller.PointsCount;
 				}
@@ -863,8 +823,7 @@ namespace TorreDex
 
 		private void tsmiShowVelocity_Click(object sender, EventArgs e)
 		{
-			bool @checked = this.tsmiShowVelocity.Checked;
-			if (@checked)
+			if (this.tsmiShowVelocity.Checked)
 			{
 				this.histogramPanel.Hide();
 				this.tsmiShowVelocity.Checked = false;
@@ -882,8 +841,7 @@ namespace TorreDex
 		/// </summary>
 		private void tsmiShowDataTable_Click(object sender, EventArgs e)
 		{
-			bool flag = this.tsmiShowDataTable.Text.Trim() == "显示数据表";
-			if (flag)
+			if (this.tsmiShowDataTable.Text.Trim() == "显示数据表")
 			{
 				this.tsmiShowDataTable.Text = "显示波列图";
 				this.swtDataTable.Show();
@@ -933,19 +891,16 @@ namespace TorreDex
 		private void tsmiFilter_Click(object sender, EventArgs e)
 		{
 			SWTFrmFilter sWTFrmFilter = new SWTFrmFilter();
-			bool flag = sWTFrmFilter.ShowDialog() == DialogResult.Cancel;
-			if (!flag)
+			if (sWTFrmFilter.ShowDialog() != DialogResult.Cancel)
 			{
 				this._controller.SaveOperate();
-				bool flag2 = sWTFrmFilter.m_filterType == 1;
-				if (flag2)
+				if (sWTFrmFilter.m_filterType == 1)
 				{
 					this._controller.Filter(sWTFrmFilter.m_lowPassFreq, true, true);
 				}
 				else
 				{
-					bool flag3 = sWTFrmFilter.m_filterType == 2;
-					if (flag3)
+					if (sWTFrmFilter.m_filterType == 2)
 					{
 						this._controller.Filter(sWTFrmFilter.m_highPassFreq, false, true);
 					}
@@ -964,19 +919,16 @@ namespace TorreDex
 		private void tsmiAllFilter_Click(object sender, EventArgs e)
 		{
 			SWTFrmFilter sWTFrmFilter = new SWTFrmFilter();
-			bool flag = sWTFrmFilter.ShowDialog() == DialogResult.Cancel;
-			if (!flag)
+			if (sWTFrmFilter.ShowDialog() != DialogResult.Cancel)
 			{
 				this._controller.SaveOperate();
-				bool flag2 = sWTFrmFilter.m_filterType == 1;
-				if (flag2)
+				if (sWTFrmFilter.m_filterType == 1)
 				{
 					this._controller.Filter(sWTFrmFilter.m_lowPassFreq, true, false);
 				}
 				else
 				{
-					bool flag3 = sWTFrmFilter.m_filterType == 2;
-					if (flag3)
+					if (sWTFrmFilter.m_filterType == 2)
 					{
 						this._controller.Filter(sWTFrmFilter.m_highPassFreq, false, false);
 					}
@@ -1013,8 +965,7 @@ namespace TorreDex
 			// entry.
 			this._controller.SaveOperate();
 			this.enabledCancel();
-			bool flag = cSWTFrmEditHoleInfo.ShowDialog() == DialogResult.Cancel;
-			if (!flag)
+			if (cSWTFrmEditHoleInfo.ShowDialog() != DialogResult.Cancel)
 			{
 				this._controller.CalPointsAdjTime();
 				this.swtDataTable.RePaint();
@@ -1026,8 +977,7 @@ namespace TorreDex
 		private void tsmiEditPointArg_Click(object sender, EventArgs e)
 		{
 			SWTFrmPointEdit sWTFrmPointEdit = new SWTFrmPointEdit(this._controller.CurPointDepth, this._controller.SampleInteval, this._controller.CurPointDelay);
-			bool flag = sWTFrmPointEdit.ShowDialog() == DialogResult.Cancel;
-			if (!flag)
+			if (sWTFrmPointEdit.ShowDialog() != DialogResult.Cancel)
 			{
 				this._controller.SaveOperate();
 				this.enabledCancel();
@@ -1042,8 +992,7 @@ namespace TorreDex
 
 		private void tsmTestParams_Click(object sender, EventArgs e)
 		{
-			bool flag = this._controller == null || this._controller.PptData == null;
-			if (!flag)
+			if (this._controller != null && this._controller.PptData != null)
 			{
 				object param = this._controller;
 				CSWTFrmEditPrjInfo cSWTFrmEditPrjInfo = new CSWTFrmEditPrjInfo(ref param);
@@ -1056,8 +1005,7 @@ namespace TorreDex
 
 		private void tsmiAutoCalSoilVelocity_Click(object sender, EventArgs e)
 		{
-			bool @checked = this.tsmiAutoCalSoilVelocity.Checked;
-			if (@checked)
+			if (this.tsmiAutoCalSoilVelocity.Checked)
 			{
 				this.tsmiAutoCalSoilVelocity.Checked = false;
 			}
@@ -1091,8 +1039,7 @@ namespace TorreDex
 
 		private void swtVelocityWave_WaveClickEvent(object sender, SWTVelocityWave.WaveClickEventArgs e)
 		{
-			bool flag = e.mayCancel == 1;
-			if (flag)
+			if (e.mayCancel == 1)
 			{
 				this.enabledCancel();
 			}
@@ -1109,22 +1056,19 @@ namespace TorreDex
 		/// </summary>
 		private void swtPointWave_WaveClickEvent(object sender, SWTPointWave.WaveClickEventArgs e)
 		{
-			bool flag = e.mayCancel == 1;
-			if (flag)
+			if (e.mayCancel == 1)
 			{
 				this.enabledCancel();
 			}
 			else
 			{
-				bool flag2 = e.mayCancel == 2;
-				if (flag2)
+				if (e.mayCancel == 2)
 				{
 					this.tsmiUndo_Click(null, null);
 				}
 				else
 				{
-					bool flag3 = e.mayCancel == 3;
-					if (flag3)
+					if (e.mayCancel == 3)
 					{
 						this.tsmiRedo_Click(null, null);
 					}
@@ -1157,35 +1101,30 @@ namespace TorreDex
 		/// </summary>
 		private void swtListWave_WaveClickEvent(object sender, SWTListWave.WaveClickEventArgs e)
 		{
-			bool flag = e.enable == 1;
-			if (flag)
+			if (e.enable == 1)
 			{
 				this.swtPointWave.EnablePictureBoxRight();
 			}
 			else
 			{
-				bool flag2 = e.enable == 2;
-				if (flag2)
+				if (e.enable == 2)
 				{
 					this.swtPointWave.DisablePictureBoxRight();
 				}
 			}
-			bool flag3 = e.mayCancel == 1;
-			if (flag3)
+			if (e.mayCancel == 1)
 			{
 				this.enabledCancel();
 			}
 			else
 			{
-				bool flag4 = e.mayCancel == 2;
-				if (flag4)
+				if (e.mayCancel == 2)
 				{
 					this.tsmiUndo_Click(null, null);
 				}
 				else
 				{
-					bool flag5 = e.mayCancel == 3;
-					if (flag5)
+					if (e.mayCancel == 3)
 					{
 						this.tsmiRedo_Click(null, null);
 					}
@@ -1236,8 +1175,7 @@ namespace TorreDex
 		/// </summary>
 		private void cmbPileLevel_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool flag = this._controller == null || this._controller.PptData == null;
-			if (!flag)
+			if (this._controller != null && this._controller.PptData != null)
 			{
 				this._controller.PptData.Layers.PileLevel = this.cmbPileLevel.SelectedIndex;
 			}
@@ -1245,8 +1183,7 @@ namespace TorreDex
 
 		private void txtDesc_TextChanged(object sender, EventArgs e)
 		{
-			bool flag = this._controller == null || this._controller.PptData == null;
-			if (!flag)
+			if (this._controller != null && this._controller.PptData != null)
 			{
 				this._controller.PptData.Layers.Desc = this.txtDesc.Text;
 			}
@@ -1266,8 +1203,7 @@ namespace TorreDex
 			this.swtPointWave.Reset(ref param);
 			this.swtVelocityWave.Reset(ref param);
 			this.swtDataTable.Reset(ref param);
-			bool flag = this._controller.PptData == null;
-			if (flag)
+			if (this._controller.PptData == null)
 			{
 				this.enableMenu(false);
 				this.toolBar.Enabled = false;
@@ -1346,8 +1282,7 @@ namespace TorreDex
 			CPPTLayerList layers = this._controller.PptData.Layers;
 			// Setting SelectedIndex to -1 and clearing txtDesc fire their change handlers, which
 			// write PileLevel = -1 and Desc = "" into the layers; the stored values are put back.
-			bool flag = layers.Data.Count == 2;
-			if (flag)
+			if (layers.Data.Count == 2)
 			{
 				this.txtTestPileLength.Text = string.Format("{0:F2} m", this._controller.PptData.Points[this._controller.PointsCount - 1].Depth);
 				this.txtRealPileLength.Text = string.Format("{0:F2} m", layers.Data[0].EndDepth);
@@ -1381,8 +1316,7 @@ namespace TorreDex
 		/// </summary>
 		private void updateHoleInfo()
 		{
-			bool flag = this._controller.PptData.Config.HoleInfo.Depth < this._controller.PptData.Points[this._controller.PointsCount - 1].Depth;
-			if (flag)
+			if (this._controller.PptData.Config.HoleInfo.Depth < this._controller.PptData.Points[this._controller.PointsCount - 1].Depth)
 			{
 				this._controller.PptData.Config.HoleInfo.Depth = this._controller.PptData.Points[this._controller.PointsCount - 1].Depth;
 			}
@@ -1397,8 +1331,7 @@ namespace TorreDex
 			string text = streamReader.ReadLine();
 			while (text != null)
 			{
-				bool flag = text.Length != 0;
-				if (flag)
+				if (text.Length != 0)
 				{
 					this._openFileList.Add(text);
 				}
@@ -1408,13 +1341,11 @@ namespace TorreDex
 			for (int i = 0; i < this._openFileList.Count; i++)
 			{
 				FileInfo fileInfo = new FileInfo(this._openFileList[i]);
-				bool flag2 = File.Exists(fileInfo.FullName);
-				if (flag2)
+				if (File.Exists(fileInfo.FullName))
 				{
 					// The extension test is case-sensitive. SWT files and lower-case names are
 					// kept in the list but get no menu item.
-					bool flag3 = fileInfo.Name.EndsWith(".PPX") || fileInfo.Name.EndsWith(".PPM");
-					if (flag3)
+					if (fileInfo.Name.EndsWith(".PPX") || fileInfo.Name.EndsWith(".PPM"))
 					{
 						ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
 						toolStripMenuItem.Click += new EventHandler(this.openRecentFile);
@@ -1436,11 +1367,9 @@ namespace TorreDex
 			{
 				// Menu items carry only the file name, so the match is by name. The first list
 				// entry with that name wins; "a.PPM" does not match "data.PPM".
-				bool flag = Path.GetFileName(this._openFileList[i]) == str;
-				if (flag)
+				if (Path.GetFileName(this._openFileList[i]) == str)
 				{
-					bool flag2 = !File.Exists(this._openFileList[i]);
-					if (flag2)
+					if (!File.Exists(this._openFileList[i]))
 					{
 						MessageBox.Show("打开失败，文件已不存在", "提示", MessageBoxButtons.OK);
 						this._openFileList.RemoveAt(i);
@@ -1467,22 +1396,19 @@ namespace TorreDex
 			for (int i = 0; i < this._openFileList.Count; i++)
 			{
 				string text = this._openFileList[i];
-				bool flag = num == 5;
-				if (flag)
+				if (num == 5)
 				{
 					break;
 				}
 				int j;
 				for (j = 0; j < num; j++)
 				{
-					bool flag2 = list[j] == text;
-					if (flag2)
+					if (list[j] == text)
 					{
 						break;
 					}
 				}
-				bool flag3 = j == num;
-				if (flag3)
+				if (j == num)
 				{
 					list.Add(text);
 					num++;
@@ -1490,8 +1416,7 @@ namespace TorreDex
 			}
 			// The file is deleted and rewritten whole, so the written list replaces everything
 			// stored before.
-			bool flag4 = num == 0;
-			if (!flag4)
+			if (num != 0)
 			{
 				File.Delete(AppDomain.CurrentDomain.BaseDirectory + this._recentFilesFile);
 				FileStream stream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + this._recentFilesFile, FileMode.OpenOrCreate);
@@ -1540,8 +1465,7 @@ namespace TorreDex
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
@@ -2753,8 +2677,7 @@ namespace TorreDex
 			}
 			// Success is judged only by the sentinel 20. Any other argument is reported as a
 			// failed save.
-			bool flag = num == 20;
-			if (flag)
+			if (num == 20)
 			{
 				e.Result = true;
 			}
@@ -2774,8 +2697,7 @@ namespace TorreDex
 
 		private void bgwSaveStatus_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			bool flag = (bool)e.Result;
-			if (flag)
+			if ((bool)e.Result)
 			{
 				this.toolStripSpace.Text = "保存成功";
 				this.toolStripSpace.ForeColor = Color.Blue;
@@ -2794,8 +2716,7 @@ namespace TorreDex
 		/// </summary>
 		private void ChangePB(int per)
 		{
-			bool invokeRequired = this.statusProgressBar.ProgressBar.InvokeRequired;
-			if (invokeRequired)
+			if (this.statusProgressBar.ProgressBar.InvokeRequired)
 			{
 				SWTFrmMain.ChangePBDg method = new SWTFrmMain.ChangePBDg(this.ChangePB);
 				this.statusProgressBar.ProgressBar.Invoke(method, new object[]
@@ -2828,9 +2749,8 @@ namespace TorreDex
 		/// </summary>
 		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
 		{
-			bool flag = this._controller == null || this._controller.PptData == null;
 			bool result;
-			if (flag)
+			if (this._controller == null || this._controller.PptData == null)
 			{
 				result = base.ProcessCmdKey(ref msg, keyData);
 			}
@@ -2850,8 +2770,7 @@ namespace TorreDex
 				case System.Windows.Forms.Keys.Up:
 					// Up and Down clamp CurPointIndex to 0..Points.Count - 1 before the list wave
 					// is told the direction (0 up, 1 down, 2 left, 3 right).
-					bool flag4 = this._controller.CurPointIndex > 0;
-					if (flag4)
+					if (this._controller.CurPointIndex > 0)
 					{
 						this._controller.CurPointIndex--;
 					}
@@ -2870,8 +2789,7 @@ namespace TorreDex
 					this.refreshBasicInfo();
 					break;
 				case System.Windows.Forms.Keys.Down:
-					bool flag3 = this._controller.CurPointIndex < this._controller.PptData.Points.Count - 1;
-					if (flag3)
+					if (this._controller.CurPointIndex < this._controller.PptData.Points.Count - 1)
 					{
 						this._controller.CurPointIndex++;
 					}
