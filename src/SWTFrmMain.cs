@@ -207,11 +207,11 @@ namespace TorreDex
 
 		private ToolStripMenuItem tsmiShowDepthTime;
 
-		private ToolStripButton tsbVelocity2Data;
+		private ToolStripButton tsbShowDataTable;
 
 		private ToolStripProgressBar statusProgressBar;
 
-		private ToolStripStatusLabel toolStripSpace;
+		private ToolStripStatusLabel statusSaveInfo;
 
 		private System.Windows.Forms.Timer timer1;
 
@@ -250,7 +250,7 @@ namespace TorreDex
 
 		private SWTListWave swtListWave;
 
-		private Label lblPDelay;
+		private Label lblTvsDistance;
 
 		private Label lblPrjName;
 
@@ -391,23 +391,23 @@ namespace TorreDex
 				if (this.Verification())
 				{
 					this.statusProgressBar.Visible = true;
-					this.toolStripSpace.Visible = true;
-					int arg = 20;
+					this.statusSaveInfo.Visible = true;
+					int stepCount = 20;
 					// SaveFile runs synchronously here. The worker afterwards only animates the
 					// status bar and reports the result.
 					if (this._controller.SaveFile(this._curOpenFileName))
 					{
-						arg = 20;
+						stepCount = 20;
 					}
 					else
 					{
-						arg = 3;
+						stepCount = 3;
 					}
 					// If an earlier animation is still running, this save gets no status
 					// indicator, but the file has already been written.
 					if (!this.bgwSaveStatus.IsBusy)
 					{
-						this.bgwSaveStatus.RunWorkerAsync(arg);
+						this.bgwSaveStatus.RunWorkerAsync(stepCount);
 					}
 				}
 			}
@@ -427,19 +427,19 @@ namespace TorreDex
 				if (!cancelled)
 				{
 					this.statusProgressBar.Visible = true;
-					this.toolStripSpace.Visible = true;
-					int arg = 20;
+					this.statusSaveInfo.Visible = true;
+					int stepCount = 20;
 					if (this._controller.SaveFile(this.saveFileDialog1.FileName))
 					{
-						arg = 20;
+						stepCount = 20;
 					}
 					else
 					{
-						arg = 3;
+						stepCount = 3;
 					}
 					if (!this.bgwSaveStatus.IsBusy)
 					{
-						this.bgwSaveStatus.RunWorkerAsync(arg);
+						this.bgwSaveStatus.RunWorkerAsync(stepCount);
 					}
 				}
 			}
@@ -846,16 +846,16 @@ namespace TorreDex
 				this.tsmiShowDataTable.Text = "显示波列图";
 				this.swtDataTable.Show();
 				this.swtListWave.Hide();
-				this.tsbVelocity2Data.Text = "波列图";
-				this.tsbVelocity2Data.CheckState = CheckState.Checked;
+				this.tsbShowDataTable.Text = "波列图";
+				this.tsbShowDataTable.CheckState = CheckState.Checked;
 			}
 			else
 			{
 				this.tsmiShowDataTable.Text = "显示数据表";
 				this.swtDataTable.Hide();
 				this.swtListWave.Show();
-				this.tsbVelocity2Data.Text = "数据表";
-				this.tsbVelocity2Data.CheckState = CheckState.Unchecked;
+				this.tsbShowDataTable.Text = "数据表";
+				this.tsbShowDataTable.CheckState = CheckState.Unchecked;
 			}
 		}
 
@@ -1039,7 +1039,7 @@ namespace TorreDex
 
 		private void swtVelocityWave_WaveClickEvent(object sender, SWTVelocityWave.WaveClickEventArgs e)
 		{
-			if (e.mayCancel == 1)
+			if (e.mayCancel == (int)ChangeTimeState.ClickWave)
 			{
 				this.enabledCancel();
 			}
@@ -1056,19 +1056,19 @@ namespace TorreDex
 		/// </summary>
 		private void swtPointWave_WaveClickEvent(object sender, SWTPointWave.WaveClickEventArgs e)
 		{
-			if (e.mayCancel == 1)
+			if (e.mayCancel == (int)ChangeTimeState.ClickWave)
 			{
 				this.enabledCancel();
 			}
 			else
 			{
-				if (e.mayCancel == 2)
+				if (e.mayCancel == (int)ChangeTimeState.Undo)
 				{
 					this.tsmiUndo_Click(null, null);
 				}
 				else
 				{
-					if (e.mayCancel == 3)
+					if (e.mayCancel == (int)ChangeTimeState.Redo)
 					{
 						this.tsmiRedo_Click(null, null);
 					}
@@ -1112,19 +1112,19 @@ namespace TorreDex
 					this.swtPointWave.DisablePictureBoxRight();
 				}
 			}
-			if (e.mayCancel == 1)
+			if (e.mayCancel == (int)ChangeTimeState.ClickWave)
 			{
 				this.enabledCancel();
 			}
 			else
 			{
-				if (e.mayCancel == 2)
+				if (e.mayCancel == (int)ChangeTimeState.Undo)
 				{
 					this.tsmiUndo_Click(null, null);
 				}
 				else
 				{
-					if (e.mayCancel == 3)
+					if (e.mayCancel == (int)ChangeTimeState.Redo)
 					{
 						this.tsmiRedo_Click(null, null);
 					}
@@ -1147,24 +1147,24 @@ namespace TorreDex
 		/// The tab control is OwnerDrawFixed with left-aligned tabs, so the headers exist only as
 		/// drawn here. The whole client area is filled first.
 		/// </summary>
-		private void tabControl1_DrawItem(object sender, DrawItemEventArgs e)
+		private void tabControl_DrawItem(object sender, DrawItemEventArgs e)
 		{
 			Rectangle clientRectangle = this.tabControl.ClientRectangle;
 			StringFormat stringFormat = new StringFormat();
 			stringFormat.LineAlignment = StringAlignment.Center;
 			stringFormat.Alignment = StringAlignment.Center;
 			SolidBrush brush = new SolidBrush(Color.FromArgb(227, 239, 255));
-			SolidBrush brush2 = new SolidBrush(Color.FromArgb(0, 0, 0));
+			SolidBrush textBrush = new SolidBrush(Color.FromArgb(0, 0, 0));
 			Font font = new Font("微软雅黑", 10.5f);
 			e.Graphics.FillRectangle(brush, clientRectangle);
 			for (int i = 0; i < this.tabControl.TabPages.Count; i++)
 			{
 				Rectangle tabRect = this.tabControl.GetTabRect(i);
 				e.Graphics.FillRectangle(brush, tabRect);
-				e.Graphics.DrawString(this.tabControl.TabPages[i].Text, font, brush2, tabRect, stringFormat);
+				e.Graphics.DrawString(this.tabControl.TabPages[i].Text, font, textBrush, tabRect, stringFormat);
 			}
 			font.Dispose();
-			brush2.Dispose();
+			textBrush.Dispose();
 			brush.Dispose();
 			stringFormat.Dispose();
 		}
@@ -1266,11 +1266,9 @@ namespace TorreDex
 			this.lblPointGap.Text = "测点移距：" + this._controller.PptData.Config.PointGap.ToString() + " m";
 			this.lblSampleNum.Text = "采样点数：" + this._controller.PptData.Config.SampleLen.ToString();
 			// The interval is stored in ms and shown in μs. For example, 0.005 × 1000 shows 5 μs.
-			float num = this._controller.PptData.Config.PwSampleInterval * 1000f;
-			this.lblPInterval.Text = "采样间隔：" + num.ToString() + " μs";
-			this.lblPDelay.Text = "桩孔距离：" + this._controller.PptData.Config.TvsDistance.ToString() + " m";
-			num = this._controller.PptData.Config.PwDelay;
-			this.lblDelay.Text = "采样延时：" + num.ToString() + " ms";
+			this.lblPInterval.Text = "采样间隔：" + (this._controller.PptData.Config.PwSampleInterval * 1000f).ToString() + " μs";
+			this.lblTvsDistance.Text = "桩孔距离：" + this._controller.PptData.Config.TvsDistance.ToString() + " m";
+			this.lblDelay.Text = "采样延时：" + this._controller.PptData.Config.PwDelay.ToString() + " ms";
 		}
 
 		/// <summary>
@@ -1361,19 +1359,18 @@ namespace TorreDex
 
 		private void openRecentFile(object sender, EventArgs e)
 		{
-			string str = "";
-			str = ((ToolStripMenuItem)sender).Text;
+			string fileName = ((ToolStripMenuItem)sender).Text;
 			for (int i = 0; i < this._openFileList.Count; i++)
 			{
 				// Menu items carry only the file name, so the match is by name. The first list
 				// entry with that name wins; "a.PPM" does not match "data.PPM".
-				if (Path.GetFileName(this._openFileList[i]) == str)
+				if (Path.GetFileName(this._openFileList[i]) == fileName)
 				{
 					if (!File.Exists(this._openFileList[i]))
 					{
 						MessageBox.Show("打开失败，文件已不存在", "提示", MessageBoxButtons.OK);
 						this._openFileList.RemoveAt(i);
-						this.tsmiRecentFiles.DropDownItems.RemoveByKey(str);
+						this.tsmiRecentFiles.DropDownItems.RemoveByKey(fileName);
 						return;
 					}
 					this._curOpenFileName = this._openFileList[i];
@@ -1391,41 +1388,39 @@ namespace TorreDex
 		/// </summary>
 		private void updateRecentFileList()
 		{
-			int num = 0;
+			int count = 0;
 			List<string> list = new List<string>();
 			for (int i = 0; i < this._openFileList.Count; i++)
 			{
 				string text = this._openFileList[i];
-				if (num == 5)
+				if (count == 5)
 				{
 					break;
 				}
 				int j;
-				for (j = 0; j < num; j++)
+				for (j = 0; j < count; j++)
 				{
 					if (list[j] == text)
 					{
 						break;
 					}
 				}
-				if (j == num)
+				if (j == count)
 				{
 					list.Add(text);
-					num++;
+					count++;
 				}
 			}
 			// The file is deleted and rewritten whole, so the written list replaces everything
 			// stored before.
-			if (num != 0)
+			if (count != 0)
 			{
 				File.Delete(AppDomain.CurrentDomain.BaseDirectory + this._recentFilesFile);
 				FileStream stream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + this._recentFilesFile, FileMode.OpenOrCreate);
 				StreamWriter streamWriter = new StreamWriter(stream);
-				int num2 = 1;
-				while (num2 <= list.Count)
+				for (int i = 0; i < list.Count; i++)
 				{
-					streamWriter.WriteLine(list[num2 - 1]);
-					num2++;
+					streamWriter.WriteLine(list[i]);
 				}
 				streamWriter.Close();
 				stream.Close();
@@ -1567,10 +1562,10 @@ namespace TorreDex
 			this.tsbRecoveryAllPoint = new ToolStripButton();
 			this.toolStripSeparator19 = new ToolStripSeparator();
 			this.tsbSpectrum = new ToolStripButton();
-			this.tsbVelocity2Data = new ToolStripButton();
+			this.tsbShowDataTable = new ToolStripButton();
 			this.statusStrip1 = new StatusStrip();
 			this.statusBarInfo = new ToolStripStatusLabel();
-			this.toolStripSpace = new ToolStripStatusLabel();
+			this.statusSaveInfo = new ToolStripStatusLabel();
 			this.statusProgressBar = new ToolStripProgressBar();
 			this.splitter1 = new BSE.Windows.Forms.Splitter();
 			this.histogramPanel = new BSE.Windows.Forms.Panel();
@@ -1599,7 +1594,7 @@ namespace TorreDex
 			this.label4 = new Label();
 			this.tabPage2 = new TabPage();
 			this.button1 = new Button();
-			this.lblPDelay = new Label();
+			this.lblTvsDistance = new Label();
 			this.lblTestDepth = new Label();
 			this.lblPrjName = new Label();
 			this.lblPointGap = new Label();
@@ -1783,22 +1778,22 @@ namespace TorreDex
 			this.toolStripSeparator9.Name = "toolStripSeparator9";
 			this.toolStripSeparator9.Size = new Size(306, 6);
 			this.tsmiCurMoveLeft.Name = "tsmiCurMoveLeft";
-			this.tsmiCurMoveLeft.ShortcutKeys = (Keys.LButton | Keys.MButton | Keys.Space | Keys.Control);
+			this.tsmiCurMoveLeft.ShortcutKeys = (Keys.Control | Keys.Left);
 			this.tsmiCurMoveLeft.Size = new Size(309, 24);
 			this.tsmiCurMoveLeft.Text = "当前波形左移";
 			this.tsmiCurMoveLeft.Click += new EventHandler(this.tsmiCurMoveLeft_Click);
 			this.tsmiAllMoveLeft.Name = "tsmiAllMoveLeft";
-			this.tsmiAllMoveLeft.ShortcutKeys = (Keys.LButton | Keys.MButton | Keys.Space | Keys.Shift | Keys.Control);
+			this.tsmiAllMoveLeft.ShortcutKeys = (Keys.Shift | Keys.Control | Keys.Left);
 			this.tsmiAllMoveLeft.Size = new Size(309, 24);
 			this.tsmiAllMoveLeft.Text = "当前所有波形左移";
 			this.tsmiAllMoveLeft.Click += new EventHandler(this.tsmiAllMoveLeft_Click);
 			this.tsmiCurMoveRight.Name = "tsmiCurMoveRight";
-			this.tsmiCurMoveRight.ShortcutKeys = (Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Control);
+			this.tsmiCurMoveRight.ShortcutKeys = (Keys.Control | Keys.Right);
 			this.tsmiCurMoveRight.Size = new Size(309, 24);
 			this.tsmiCurMoveRight.Text = "当前波形右移";
 			this.tsmiCurMoveRight.Click += new EventHandler(this.tsmiCurMoveRight_Click);
 			this.tsmiAllMoveRight.Name = "tsmiAllMoveRight";
-			this.tsmiAllMoveRight.ShortcutKeys = (Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Shift | Keys.Control);
+			this.tsmiAllMoveRight.ShortcutKeys = (Keys.Shift | Keys.Control | Keys.Right);
 			this.tsmiAllMoveRight.Size = new Size(309, 24);
 			this.tsmiAllMoveRight.Text = "当前所有波形右移";
 			this.tsmiAllMoveRight.Click += new EventHandler(this.tsmiAllMoveRight_Click);
@@ -2008,7 +2003,7 @@ namespace TorreDex
 				this.tsbRecoveryAllPoint,
 				this.toolStripSeparator19,
 				this.tsbSpectrum,
-				this.tsbVelocity2Data
+				this.tsbShowDataTable
 			});
 			this.toolBar.Location = new Point(0, 28);
 			this.toolBar.Name = "toolBar";
@@ -2173,18 +2168,18 @@ namespace TorreDex
 			this.tsbSpectrum.Size = new Size(36, 36);
 			this.tsbSpectrum.Text = "频谱分析";
 			this.tsbSpectrum.Click += new EventHandler(this.tsmiSpectrum_Click);
-			this.tsbVelocity2Data.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.tsbVelocity2Data.Image = Resources.显示数据表;
-			this.tsbVelocity2Data.ImageScaling = ToolStripItemImageScaling.None;
-			this.tsbVelocity2Data.ImageTransparentColor = Color.Magenta;
-			this.tsbVelocity2Data.Name = "tsbVelocity2Data";
-			this.tsbVelocity2Data.Size = new Size(36, 36);
-			this.tsbVelocity2Data.Text = "数据表";
-			this.tsbVelocity2Data.Click += new EventHandler(this.tsmiShowDataTable_Click);
+			this.tsbShowDataTable.DisplayStyle = ToolStripItemDisplayStyle.Image;
+			this.tsbShowDataTable.Image = Resources.显示数据表;
+			this.tsbShowDataTable.ImageScaling = ToolStripItemImageScaling.None;
+			this.tsbShowDataTable.ImageTransparentColor = Color.Magenta;
+			this.tsbShowDataTable.Name = "tsbShowDataTable";
+			this.tsbShowDataTable.Size = new Size(36, 36);
+			this.tsbShowDataTable.Text = "数据表";
+			this.tsbShowDataTable.Click += new EventHandler(this.tsmiShowDataTable_Click);
 			this.statusStrip1.Items.AddRange(new ToolStripItem[]
 			{
 				this.statusBarInfo,
-				this.toolStripSpace,
+				this.statusSaveInfo,
 				this.statusProgressBar
 			});
 			this.statusStrip1.Location = new Point(0, 739);
@@ -2197,11 +2192,11 @@ namespace TorreDex
 			this.statusBarInfo.Spring = true;
 			this.statusBarInfo.Text = "就绪";
 			this.statusBarInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.toolStripSpace.ForeColor = Color.Blue;
-			this.toolStripSpace.Name = "toolStripSpace";
-			this.toolStripSpace.Size = new Size(59, 17);
-			this.toolStripSpace.Text = "正在保存:";
-			this.toolStripSpace.Visible = false;
+			this.statusSaveInfo.ForeColor = Color.Blue;
+			this.statusSaveInfo.Name = "statusSaveInfo";
+			this.statusSaveInfo.Size = new Size(59, 17);
+			this.statusSaveInfo.Text = "正在保存:";
+			this.statusSaveInfo.Visible = false;
 			this.statusProgressBar.Maximum = 10;
 			this.statusProgressBar.Name = "statusProgressBar";
 			this.statusProgressBar.Size = new Size(100, 16);
@@ -2292,7 +2287,7 @@ namespace TorreDex
 			this.tabControl.SelectedIndex = 0;
 			this.tabControl.Size = new Size(444, 163);
 			this.tabControl.TabIndex = 33;
-			this.tabControl.DrawItem += new DrawItemEventHandler(this.tabControl1_DrawItem);
+			this.tabControl.DrawItem += new DrawItemEventHandler(this.tabControl_DrawItem);
 			this.tabPage1.Controls.Add(this.txtSoilSpeed);
 			this.tabPage1.Controls.Add(this.txtPileSpeed);
 			this.tabPage1.Controls.Add(this.txtRealPileLength);
@@ -2394,7 +2389,7 @@ namespace TorreDex
 			this.label4.TabIndex = 33;
 			this.label4.Text = "持力层波速：";
 			this.tabPage2.Controls.Add(this.button1);
-			this.tabPage2.Controls.Add(this.lblPDelay);
+			this.tabPage2.Controls.Add(this.lblTvsDistance);
 			this.tabPage2.Controls.Add(this.lblTestDepth);
 			this.tabPage2.Controls.Add(this.lblPrjName);
 			this.tabPage2.Controls.Add(this.lblPointGap);
@@ -2422,13 +2417,13 @@ namespace TorreDex
 			this.button1.Text = "编辑";
 			this.button1.UseVisualStyleBackColor = true;
 			this.button1.Click += new EventHandler(this.tsmTestParams_Click);
-			this.lblPDelay.AutoSize = true;
-			this.lblPDelay.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			this.lblPDelay.Location = new Point(206, 32);
-			this.lblPDelay.Name = "lblPDelay";
-			this.lblPDelay.Size = new Size(79, 20);
-			this.lblPDelay.TabIndex = 32;
-			this.lblPDelay.Text = "桩孔距离：";
+			this.lblTvsDistance.AutoSize = true;
+			this.lblTvsDistance.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
+			this.lblTvsDistance.Location = new Point(206, 32);
+			this.lblTvsDistance.Name = "lblTvsDistance";
+			this.lblTvsDistance.Size = new Size(79, 20);
+			this.lblTvsDistance.TabIndex = 32;
+			this.lblTvsDistance.Text = "桩孔距离：";
 			this.lblTestDepth.AutoSize = true;
 			this.lblTestDepth.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
 			this.lblTestDepth.Location = new Point(206, 9);
@@ -2667,17 +2662,17 @@ namespace TorreDex
 		/// </summary>
 		private void bgwSaveStatus_DoWork(object sender, DoWorkEventArgs e)
 		{
-			int num = (int)e.Argument;
-			// Runs num + 1 steps of 50 ms each, so success shows for about 21 × 50 = 1050 ms and
+			int stepCount = (int)e.Argument;
+			// Runs stepCount + 1 steps of 50 ms each, so success shows for about 21 × 50 = 1050 ms and
 			// failure for 4 × 50 = 200 ms.
-			for (int i = 0; i <= num; i++)
+			for (int i = 0; i <= stepCount; i++)
 			{
 				this.bgwSaveStatus.ReportProgress(i);
 				System.Threading.Thread.Sleep(50);
 			}
 			// Success is judged only by the sentinel 20. Any other argument is reported as a
 			// failed save.
-			if (num == 20)
+			if (stepCount == 20)
 			{
 				e.Result = true;
 			}
@@ -2699,13 +2694,13 @@ namespace TorreDex
 		{
 			if ((bool)e.Result)
 			{
-				this.toolStripSpace.Text = "保存成功";
-				this.toolStripSpace.ForeColor = Color.Blue;
+				this.statusSaveInfo.Text = "保存成功";
+				this.statusSaveInfo.ForeColor = Color.Blue;
 			}
 			else
 			{
-				this.toolStripSpace.Text = "保存失败";
-				this.toolStripSpace.ForeColor = Color.Red;
+				this.statusSaveInfo.Text = "保存失败";
+				this.statusSaveInfo.ForeColor = Color.Red;
 			}
 			this.timer1.Start();
 		}
@@ -2718,8 +2713,7 @@ namespace TorreDex
 		{
 			if (this.statusProgressBar.ProgressBar.InvokeRequired)
 			{
-				SWTFrmMain.ChangePBDg method = new SWTFrmMain.ChangePBDg(this.ChangePB);
-				this.statusProgressBar.ProgressBar.Invoke(method, new object[]
+				this.statusProgressBar.ProgressBar.Invoke(new ChangePBDg(this.ChangePB), new object[]
 				{
 					per
 				});
@@ -2738,8 +2732,8 @@ namespace TorreDex
 		{
 			System.Threading.Thread.Sleep(1000);
 			this.statusProgressBar.Visible = false;
-			this.toolStripSpace.Visible = false;
-			this.toolStripSpace.Text = "正在保存:";
+			this.statusSaveInfo.Visible = false;
+			this.statusSaveInfo.Text = "正在保存:";
 			this.statusProgressBar.Value = 0;
 			this.timer1.Stop();
 		}
@@ -2800,16 +2794,14 @@ namespace TorreDex
 					this.swtDataTable.RePaint();
 					this.refreshBasicInfo();
 					break;
-				// RButton | MButton | Space is the Keys value of Up, so this case is Ctrl+Up. It
-				// selects check area 0.
-				case System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control:
-					this._controller.CurCheckArea = 0;
+				// Ctrl+Up selects the upper check area.
+				case System.Windows.Forms.Keys.Up | System.Windows.Forms.Keys.Control:
+					this._controller.CurCheckArea = (int)EPPTChartPart.EUp;
 					this.swtPointWave.RePaint();
 					break;
-				// Back | Space is the Keys value of Down, so this case is Ctrl+Down. It selects
-				// check area 1.
-				case System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control:
-					this._controller.CurCheckArea = 1;
+				// Ctrl+Down selects the lower check area.
+				case System.Windows.Forms.Keys.Down | System.Windows.Forms.Keys.Control:
+					this._controller.CurCheckArea = (int)EPPTChartPart.EDown;
 					this.swtPointWave.RePaint();
 					break;
 				// NumPad0 passes 1 and NumPad1 passes 0 to VelocityChanged. Every view is then
