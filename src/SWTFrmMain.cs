@@ -1090,7 +1090,7 @@ namespace TorreDex
 			this.swtListWave.RefreshPartWave(this.swtPointWave.MouseCurXPos);
 		}
 
-		private void swtPointWave_WaveMouseleaveEvent(object sender, SWTPointWave.WaveMouseLeaveEventArgs e)
+		private void swtPointWave_WaveMouseLeaveEvent(object sender, SWTPointWave.WaveMouseLeaveEventArgs e)
 		{
 			this.swtListWave.RefreshPartWave(-2f);
 		}
@@ -1434,12 +1434,12 @@ namespace TorreDex
 		private void enabledCancel()
 		{
 			bool enabled = this._controller != null && this._controller.GetUndoOpCnt() != 0;
-			this.swtListWave.EnabledCancel(enabled);
-			this.swtPointWave.EnableCancel(enabled);
+			this.swtListWave.EnableUndo(enabled);
+			this.swtPointWave.EnableUndo(enabled);
 			this.tsmiUndo.Enabled = enabled;
 			enabled = this._controller != null && this._controller.GetRedoOpCnt() != 0;
-			this.swtPointWave.EnableYes(enabled);
-			this.swtListWave.EnabledYes(enabled);
+			this.swtPointWave.EnableRedo(enabled);
+			this.swtListWave.EnableRedo(enabled);
 			this.tsmiRedo.Enabled = enabled;
 		}
 
@@ -2612,7 +2612,7 @@ namespace TorreDex
 			this.swtPointWave.ZWaveColor = Color.Black;
 			this.swtPointWave.WaveClickEvent += new SWTPointWave.WaveClickEventHandler(this.swtPointWave_WaveClickEvent);
 			this.swtPointWave.WaveMouseMoveEvent += new SWTPointWave.WaveMouseMoveEventHandler(this.swtPointWave_WaveMouseMoveEvent);
-			this.swtPointWave.WaveMouseleaveEvent += new SWTPointWave.WaveMouseMoveLeaveHandler(this.swtPointWave_WaveMouseleaveEvent);
+			this.swtPointWave.WaveMouseLeaveEvent += new SWTPointWave.WaveMouseLeaveEventHandler(this.swtPointWave_WaveMouseLeaveEvent);
 			this.openFileDialog1.FileName = "openFileDialog1";
 			this.timer1.Tick += new EventHandler(this.timer1_Tick);
 			base.AutoScaleDimensions = new SizeF(7f, 17f);

@@ -481,13 +481,13 @@ namespace TorreDex
         private void tsmiUndo_Click(object sender, EventArgs e)
         {
             // The subscriber performs the undo; this control only repaints afterwards.
-            OnWaveClickEvent(new WaveClickEventArgs(0, 2));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.Undo));
             pictureBoxGraph.Refresh();
         }
 
         private void tsmiRedo_Click(object sender, EventArgs e)
         {
-            OnWaveClickEvent(new WaveClickEventArgs(0, 3));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.Redo));
             pictureBoxGraph.Refresh();
         }
 
@@ -510,7 +510,7 @@ namespace TorreDex
             _controller.PastePoint();
             RefreshPartWave(false);
             // mayCancel 1 tells the subscriber the data changed.
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
         }
         private void tsmListAnalyse_Click(object sender, EventArgs e)
         {
@@ -528,7 +528,7 @@ namespace TorreDex
                 MessageBox.Show("测点深度不可小于等于零", "提示", MessageBoxButtons.OK, MessageBoxIcon.None);
             pictureBoxGraph.Refresh();
             pictureBoxLeft.Refresh();
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
         }
         private void tsmiInsertPointDown_Click(object sender, EventArgs e)
         {
@@ -536,7 +536,7 @@ namespace TorreDex
             _controller.InsertPoint(0);
             pictureBoxGraph.Refresh();
             pictureBoxLeft.Refresh();
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
         }
         // 删除当前测点
         private void tsmiDeleteCurPoint_Click(object sender, EventArgs e)
@@ -545,7 +545,7 @@ namespace TorreDex
             _controller.DeletePoint();
             pictureBoxGraph.Refresh();
             pictureBoxLeft.Refresh();
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace TorreDex
             _controller.SysConfig.ListWavePageCount--;
             pictureBoxGraph.Refresh();
             pictureBoxLeft.Refresh();
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
             return;
         }
 
@@ -574,7 +574,7 @@ namespace TorreDex
             _controller.SysConfig.ListWavePageCount++;
             pictureBoxGraph.Refresh();
             pictureBoxLeft.Refresh();
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
             return;
         }
 
@@ -594,7 +594,7 @@ namespace TorreDex
             _controller.SampleInteval = editForm.m_sampleInterval;
             _controller.CurPointDelay = editForm.m_sampleDelay;
             pictureBoxGraph.Refresh();
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
         }
 
         /// <summary>
@@ -608,7 +608,7 @@ namespace TorreDex
             // true restores only the current point, false restores all points.
             _controller.Recovery(true);
             pictureBoxGraph.Refresh();
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
         }
 
         /// <summary>
@@ -621,7 +621,7 @@ namespace TorreDex
             _controller.SaveOperate();
             _controller.Recovery(false);
             pictureBoxGraph.Refresh();
-            OnWaveClickEvent(new WaveClickEventArgs(0, 1));
+            OnWaveClickEvent(new WaveClickEventArgs(0, (int)ChangeTimeState.ClickWave));
         }
 
         /// <summary>
@@ -677,18 +677,18 @@ namespace TorreDex
         /// <summary>
         /// 允许撤销操作
         /// </summary>
-        public void EnabledCancel(bool enableCancel)
+        public void EnableUndo(bool enable)
         {
-            tsmiUndo.Enabled = enableCancel;
+            tsmiUndo.Enabled = enable;
 
         }
 
         /// <summary>
         /// 允许恢复操作
         /// </summary>
-        public void EnabledYes(bool enableYes)
+        public void EnableRedo(bool enable)
         {
-            tsmiRedo.Enabled = enableYes;
+            tsmiRedo.Enabled = enable;
         }
 
         /// <summary>

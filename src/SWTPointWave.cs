@@ -219,11 +219,11 @@ namespace TorreDex
         }
 
         //鼠标离开绘图区
-        public delegate void WaveMouseMoveLeaveHandler(object sender, WaveMouseLeaveEventArgs e);
-        public event WaveMouseMoveLeaveHandler WaveMouseleaveEvent;
+        public delegate void WaveMouseLeaveEventHandler(object sender, WaveMouseLeaveEventArgs e);
+        public event WaveMouseLeaveEventHandler WaveMouseLeaveEvent;
         protected virtual void OnWaveMouseLeaveEvent(WaveMouseLeaveEventArgs e)
         {
-            WaveMouseleaveEvent?.Invoke(this, e);
+            WaveMouseLeaveEvent?.Invoke(this, e);
         }
         public class WaveMouseLeaveEventArgs : EventArgs
         {
@@ -333,7 +333,7 @@ namespace TorreDex
         /// 设置能否取消
         /// </summary>
         /// <param name="flag"></param>
-        public void EnableCancel(bool flag)
+        public void EnableUndo(bool flag)
         {
             tsmiUndo.Enabled = flag;
         }
@@ -342,7 +342,7 @@ namespace TorreDex
         /// 设置能否恢复
         /// </summary>
         /// <param name="flag"></param>
-        public void EnableYes(bool flag)
+        public void EnableRedo(bool flag)
         {
             tsmiRedo.Enabled = flag;
         }

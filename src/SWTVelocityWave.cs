@@ -242,8 +242,8 @@ namespace TorreDex
                 float depthNow;
                 // There is one tick per point gap from depth 0 to the last point's depth. The loop
                 // is inclusive, so the last depth also gets a tick.
-                float totalHeight = _controller.PptData.Points[_controller.PointsCount - 1].Depth / _controller.PptData.Config.PointGap;
-                for (int i = 0; i <= totalHeight; i++)
+                float tickCount = _controller.PptData.Points[_controller.PointsCount - 1].Depth / _controller.PptData.Config.PointGap;
+                for (int i = 0; i <= tickCount; i++)
                 {
                     if (i % step == 0)
                     {
@@ -315,12 +315,12 @@ namespace TorreDex
                 {
                     str = "F1";
                 }
-                float YNow = x;
+                float posX = x;
                 // The first pass counts how many velocity units fit across the box; more than 10
                 // sets a label stride of 2.
-                while (YNow + _pixelPerVelocityUnit < nWidth)
+                while (posX + _pixelPerVelocityUnit < nWidth)
                 {
-                    YNow += _pixelPerVelocityUnit;
+                    posX += _pixelPerVelocityUnit;
                     velocityNow++;
                 }
                 int step = 1;
@@ -602,7 +602,7 @@ namespace TorreDex
         {
             // Raised with 1 on every release in the graph, before any defect is added. The menu
             // toggles raise it with 0.
-            OnWaveClickEvent(new WaveClickEventArgs(1));
+            OnWaveClickEvent(new WaveClickEventArgs((int)ChangeTimeState.ClickWave));
             if(_addingDefect && e.Button == MouseButtons.Left)
             {
                 // Pixel positions convert back to time by dividing by the current scale, offset by
@@ -899,14 +899,14 @@ namespace TorreDex
             ShowDepthSpeed = !ShowDepthSpeed;
 
             RePaint(1);
-            OnWaveClickEvent(new WaveClickEventArgs(0));
+            OnWaveClickEvent(new WaveClickEventArgs((int)ChangeTimeState.Other));
         }
 
         private void tsmiShowDepthTime_Click(object sender, EventArgs e)
         {
             ShowDepthTime = !ShowDepthTime;
             RePaint(1);
-            OnWaveClickEvent(new WaveClickEventArgs(0));
+            OnWaveClickEvent(new WaveClickEventArgs((int)ChangeTimeState.Other));
         }
 
         public void VelocityChanged(int type)

@@ -35,7 +35,7 @@ namespace TorreDex.swtWave
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle16 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle17 = new System.Windows.Forms.DataGridViewCellStyle();
             this.tbDataTable = new System.Windows.Forms.DataGridView();
-            this.height = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.depth = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pAdjTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pSpeed = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -60,7 +60,7 @@ namespace TorreDex.swtWave
             this.tbDataTable.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle12;
             this.tbDataTable.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.tbDataTable.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.height,
+            this.depth,
             this.pTime,
             this.pAdjTime,
             this.pSpeed});
@@ -84,14 +84,14 @@ namespace TorreDex.swtWave
             this.tbDataTable.TabIndex = 0;
             this.tbDataTable.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.tbDataTable_CellMouseUp);
             // 
-            // height
+            // depth
             // 
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-            this.height.DefaultCellStyle = dataGridViewCellStyle14;
-            this.height.HeaderText = "深度(m)";
-            this.height.Name = "height";
-            this.height.ReadOnly = true;
-            this.height.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.depth.DefaultCellStyle = dataGridViewCellStyle14;
+            this.depth.HeaderText = "深度(m)";
+            this.depth.Name = "depth";
+            this.depth.ReadOnly = true;
+            this.depth.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // pTime
             // 
@@ -135,7 +135,7 @@ namespace TorreDex.swtWave
         #endregion
 
         private System.Windows.Forms.DataGridView tbDataTable;
-        private System.Windows.Forms.DataGridViewTextBoxColumn height;
+        private System.Windows.Forms.DataGridViewTextBoxColumn depth;
         private System.Windows.Forms.DataGridViewTextBoxColumn sTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn sAdjTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn sSpeed;
