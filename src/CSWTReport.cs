@@ -1560,7 +1560,7 @@ namespace TorreDex
                 smallGap = 5;
                 float vx = 0;
                 rect.Height = (float)(layout.BodySize * 1.2 * _zoomRatio);
-                rect.Width = (int)(layout.BodySize * 4 * _zoomRatio);
+                rect.Width = layout.BodySize * 4 * _zoomRatio;
                 rect.X = sx;
                 rect.Y = (float)(sy - scaleLength - layout.BodySize * 1.2 * _zoomRatio);
                 hFormat.Alignment = StringAlignment.Near;
@@ -1661,7 +1661,7 @@ namespace TorreDex
                     // 转化为smallgap1的倍数，大刻度和小刻度的轮转
                     for (int j = lowIdx; j > 0; j--)
                     {
-                        if ((float)j % smallGap == 0)
+                        if (j % smallGap == 0)
                         {
                             lowIdx = j;
                             break;
@@ -1669,7 +1669,7 @@ namespace TorreDex
                     }
                     for (int j = uppIdx; j < hole.Points.Count(); j++)
                     {
-                        if ((float)j % smallGap == 0)
+                        if (j % smallGap == 0)
                         {
                             uppIdx = j;
                             break;
@@ -1701,7 +1701,7 @@ namespace TorreDex
             // 绘制Y轴深度刻度
             for (float i = 1; i <= totalDepth; i++)
             {
-                if ((float)i % smallGap == 0)
+                if (i % smallGap == 0)
                 {
                     grap.DrawLine(pen1, sx - scaleLength, sy, sx, sy);
                     markDepth = i * _controller.PptData.Config.PointGap;
@@ -1729,26 +1729,26 @@ namespace TorreDex
             }
             // 声时坐标轴位于最后一个深度刻度处
             float axisY = sy - hole.Config.PointGap * depthScale;
-            float topRulerWidth = 0.0f;
-            float sndRulerWidth = 0.0f;
+            float rulerEndTime = 0.0f;
+            float rulerStartTime = 0.0f;
             float maxTime, endDoubleX;
-            topRulerWidth = _controller.GetXAxisScale(ref sndRulerWidth);
+            rulerEndTime = _controller.GetXAxisScale(ref rulerStartTime);
             maxTime = _controller.PptData.GetMaxTime();
             // maxTime is kept above the ruler start and at or below the ruler end.
-            if (maxTime <= sndRulerWidth)
+            if (maxTime <= rulerStartTime)
             {
-                maxTime = sndRulerWidth + 1;
+                maxTime = rulerStartTime + 1;
             }
             // 最大声时不超过标尺上限
-            else if (maxTime >= topRulerWidth)
+            else if (maxTime >= rulerEndTime)
             {
-                maxTime = topRulerWidth;
+                maxTime = rulerEndTime;
             }
             // 将maxTime取整并留出余量
             endDoubleX = (float)(Math.Round(maxTime) * 1.1);
-            topRulerWidth = endDoubleX;
-            float scale = (topRulerWidth - sndRulerWidth) / width;
-            float timeScale = width / (topRulerWidth - sndRulerWidth);
+            rulerEndTime = endDoubleX;
+            float scale = (rulerEndTime - rulerStartTime) / width;
+            float timeScale = width / (rulerEndTime - rulerStartTime);
             float sx1, sy1, sx2, sy2;
             if (LayoutArgs.DataVHistogram.ShowPointTime || LayoutArgs.DataVHistogram.ShowTrendLine || LayoutArgs.DataVHistogram.ShowDefect)
             {
@@ -1762,7 +1762,7 @@ namespace TorreDex
                         using (Font font = new Font("宋体", font_height))
                         {
                             sx = x0pos;
-                            sy1 = sndRulerWidth;
+                            sy1 = rulerStartTime;
                             RectangleF rect1 = new RectangleF(sx, axisY + scaleLength + 3, font_height * 4, (float)(font_height * 1.3));
                             hFormat.Alignment = StringAlignment.Near;
                             grap.DrawLine(pen1, sx, axisY, sx, axisY + scaleLength);
@@ -1783,7 +1783,7 @@ namespace TorreDex
                                     grap.DrawLine(pen1, sx, axisY, sx, axisY + scaleLength);
                                     grap.DrawString(sy1.ToString("F0"), font, solidBrush, rect1, hFormat);
                                 }
-                                if (sy1 >= topRulerWidth)
+                                if (sy1 >= rulerEndTime)
                                 {
                                     break;
                                 }
@@ -1952,15 +1952,15 @@ namespace TorreDex
             float partWidth = 40 * _zoomRatio;
             // 记录点的序号
             int nloc = 0;
-            // time length
-            float sndRulerWidth = 0.0f;
-            float timeLength = 0.0f;
+            // time ruler
+            float rulerStartTime = 0.0f;
+            float rulerEndTime = 0.0f;
             // ms/sampleLen,起始时间
-            timeLength = _controller.GetXAxisScale(ref sndRulerWidth);
+            rulerEndTime = _controller.GetXAxisScale(ref rulerStartTime);
             // 间隔
-            float scale = (timeLength - sndRulerWidth) / (singleWidth - partWidth);
+            float scale = (rulerEndTime - rulerStartTime) / (singleWidth - partWidth);
             // time of each scale,pixel per sampl eTime
-            float timeScale = (singleWidth - partWidth) / (timeLength - sndRulerWidth);
+            float timeScale = (singleWidth - partWidth) / (rulerEndTime - rulerStartTime);
             // 绘制样本间间隔
             float sampleGap = _controller.SampleInteval;
             // 当前行的基线位置
@@ -2033,7 +2033,7 @@ namespace TorreDex
                             float sx1 = sx;
                             float sy1 = sy;
                             int scaleLength = 4;
-                            float sy2 = sndRulerWidth;
+                            float sy2 = rulerStartTime;
                             rect2 = new RectangleF(sx1, sy1 - (float)(vFont_height * 1.3), (float)(vFont_height * 4), (float)(vFont_height * 1.2));
                             hFormat.Alignment = StringAlignment.Near;
                             grap.DrawLine(pen1, sx1, sy1, sx1, sy1 - scaleLength);
@@ -2056,7 +2056,7 @@ namespace TorreDex
                                     grap.DrawLine(pen1, sx1, sy1, sx1, sy1 - scaleLength);
                                     grap.DrawString(sy2.ToString("F0"), font, solidBrush, rect2, hFormat);
                                 }
-                                if (sy2 >= timeLength)
+                                if (sy2 >= rulerEndTime)
                                 {
                                     break;
                                 }
@@ -2107,7 +2107,7 @@ namespace TorreDex
                     float sx1, sx2, sy1, sy2;
                     // The trace starts at its own delay plus any manual left/right shift, and each
                     // sample advances by SampleInteval in time.
-                    sx1 = sx2 = sx + (pstDelayTime - sndRulerWidth) / scale;
+                    sx1 = sx2 = sx + (pstDelayTime - rulerStartTime) / scale;
                     sy1 = sy2 = lineY - holeData.Data[0] * recordScale;
                     if (sx1 > sx && sx1 < lineSX)
                     {
@@ -2128,7 +2128,7 @@ namespace TorreDex
                         sy1 = sy2;
                     }
                     pen1.Color = Color.Black;
-                    double mult1 = Math.Round((double)partWidth * 0.15);
+                    double mult1 = Math.Round(partWidth * 0.15);
                     int st = (int)(sx - mult1);
                     grap.DrawLine(pen1, st, lineY, sx, lineY);
                     // When thinning applies, rows with j0 % k0 == 1 are labelled. Otherwise every
@@ -2156,22 +2156,22 @@ namespace TorreDex
                     grap.DrawLine(pen1, sx, lineY - singleHeigt / 2, sx, lineY + singleHeigt / 2);
                     if (LayoutArgs.DataWaveList.ShowTime)
                     {
-                        grap.DrawLine(pen1, sx + (holeData.PwTime - sndRulerWidth) / scale, lineY - singleHeigt / 2, sx + (holeData.PwTime - sndRulerWidth) / scale, lineY + singleHeigt / 2);
+                        grap.DrawLine(pen1, sx + (holeData.PwTime - rulerStartTime) / scale, lineY - singleHeigt / 2, sx + (holeData.PwTime - rulerStartTime) / scale, lineY + singleHeigt / 2);
                     }
                     j0++;
 
                 }
-                RectangleF CLSpe = new RectangleF();
-                CLSpe.X = sx;
-                CLSpe.Y = sy;
-                CLSpe.Width = singleWidth - partWidth;
-                CLSpe.Height = height;
+                RectangleF clipRect = new RectangleF();
+                clipRect.X = sx;
+                clipRect.Y = sy;
+                clipRect.Width = singleWidth - partWidth;
+                clipRect.Height = height;
                 pen1.Width = 2.0f;
                 pen1.Color = Color.Red;
                 int ix = column * rowCount + idx;
                 // calcHeight also rebuilds the depth map that simHeight reads, so it must run
                 // before the trend and defect lines are placed.
-                float lengt = calcHeight(hole.Points.Last().Depth, hole.Config.PointGap, hole.Layers.Data.Count > 0 ? hole.Layers.Data[0].EndDepth : 0);
+                float rowStep = calcHeight(hole.Points.Last().Depth, hole.Config.PointGap, hole.Layers.Data.Count > 0 ? hole.Layers.Data[0].EndDepth : 0);
 
                 if (LayoutArgs.DataWaveList.ShowTrendLine && ix < hole.Points.Count && hole.Layers.Data.Count == 2)
                 {
@@ -2181,23 +2181,23 @@ namespace TorreDex
                         // Line ends are positioned in row units relative to the first point in
                         // this column. For example, t = 2.5 puts the end two and a half rows below
                         // that row's centre.
-                        float t = (simHeight(hole.Layers.Data[j].StartDepth) - simHeight((float)pointData.Depth)) / lengt;
-                        float tx1 = sx + (hole.Layers.Data[j].StartTime - sndRulerWidth) / scale;
+                        float t = (simHeight(hole.Layers.Data[j].StartDepth) - simHeight(pointData.Depth)) / rowStep;
+                        float tx1 = sx + (hole.Layers.Data[j].StartTime - rulerStartTime) / scale;
                         float ty1 = sy + singleHeigt / 2 + t * singleHeigt;
-                        float tx2 = sx + (hole.Layers.Data[j].EndTime - sndRulerWidth) / scale;
+                        float tx2 = sx + (hole.Layers.Data[j].EndTime - rulerStartTime) / scale;
                         float ty2 = ty1 + singleHeigt * (simHeight(hole.Layers.Data[j].EndDepth)
-                                                       - simHeight(hole.Layers.Data[j].StartDepth)) / lengt;
+                                                       - simHeight(hole.Layers.Data[j].StartDepth)) / rowStep;
                         PointF pointa = new PointF(tx1, ty1);
                         PointF pointb = new PointF(tx2, ty2);
                         // The line is clipped to the column rectangle, and end circles are drawn
                         // only for ends that lie inside it.
-                        JALBENEXGlobal.TransferPoints(CLSpe, ref pointa, ref pointb);
+                        JALBENEXGlobal.TransferPoints(clipRect, ref pointa, ref pointb);
                         grap.DrawLine(pen1, pointa, pointb);
-                        if (JALBENEXGlobal.ContansPoint(CLSpe, new PointF(tx1, ty1)))
+                        if (JALBENEXGlobal.ContansPoint(clipRect, new PointF(tx1, ty1)))
                         {
                             grap.DrawEllipse(pen1, tx1 - 6, ty1 - 6, 12, 12);
                         }
-                        if (JALBENEXGlobal.ContansPoint(CLSpe, new PointF(tx2, ty2)))
+                        if (JALBENEXGlobal.ContansPoint(clipRect, new PointF(tx2, ty2)))
                         {
                             grap.DrawEllipse(pen1, tx2 - 6, ty2 - 6, 12, 12);
                         }
@@ -2209,21 +2209,21 @@ namespace TorreDex
                     CPPTPointData pointData = hole.Points[ix];
                     for (int j = 0; j < hole.Layers.DefectData.Count; ++j)
                     {
-                        float t = (simHeight(hole.Layers.DefectData[j].StartDepth) - simHeight((float)pointData.Depth)) / lengt;
-                        float tx1 = sx + (hole.Layers.DefectData[j].StartTime - sndRulerWidth) / scale;
+                        float t = (simHeight(hole.Layers.DefectData[j].StartDepth) - simHeight(pointData.Depth)) / rowStep;
+                        float tx1 = sx + (hole.Layers.DefectData[j].StartTime - rulerStartTime) / scale;
                         float ty1 = sy + singleHeigt / 2 + t * singleHeigt;
-                        float tx2 = sx + (hole.Layers.DefectData[j].EndTime - sndRulerWidth) / scale;
+                        float tx2 = sx + (hole.Layers.DefectData[j].EndTime - rulerStartTime) / scale;
                         float ty2 = ty1 + singleHeigt * (simHeight(hole.Layers.DefectData[j].EndDepth)
-                                                        - simHeight(hole.Layers.DefectData[j].StartDepth)) / lengt;
+                                                        - simHeight(hole.Layers.DefectData[j].StartDepth)) / rowStep;
                         PointF pointa = new PointF(tx1, ty1);
                         PointF pointb = new PointF(tx2, ty2);
-                        JALBENEXGlobal.TransferPoints(CLSpe, ref pointa, ref pointb);
+                        JALBENEXGlobal.TransferPoints(clipRect, ref pointa, ref pointb);
                         grap.DrawLine(pen1, pointa, pointb);
-                        if (JALBENEXGlobal.ContansPoint(CLSpe, new PointF(tx1, ty1)))
+                        if (JALBENEXGlobal.ContansPoint(clipRect, new PointF(tx1, ty1)))
                         {
                             grap.DrawEllipse(pen1, tx1 - 6, ty1 - 6, 12, 12);
                         }
-                        if (JALBENEXGlobal.ContansPoint(CLSpe, new PointF(tx2, ty2)))
+                        if (JALBENEXGlobal.ContansPoint(clipRect, new PointF(tx2, ty2)))
                         {
                             grap.DrawEllipse(pen1, tx2 - 6, ty2 - 6, 12, 12);
                         }
@@ -2266,7 +2266,7 @@ namespace TorreDex
             }
             else
             {
-                return (float)depth;
+                return depth;
             }
         }
         /// <summary>

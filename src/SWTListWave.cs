@@ -286,7 +286,7 @@ namespace TorreDex
             int height = pictureBoxGraph.Height;
             // The pen draws the dotted baseline in the coordinate colour with the grid alpha, then
             // is recoloured for the wave and the marker.
-            Pen penWave = new Pen(Color.FromArgb(_gridLineColorAlpha, _coordinateLineColor), (float)1);//绘制线路所设定的笔
+            Pen penWave = new Pen(Color.FromArgb(_gridLineColorAlpha, _coordinateLineColor), 1);//绘制线路所设定的笔
             float firstAmendPosX = -1.0f;           // 修正后的第一波波列
             CPPTPointData point = _controller.PptData.Points[pointIdx];
 

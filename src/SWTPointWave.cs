@@ -683,7 +683,7 @@ namespace TorreDex
                         // Moves the origin to the vertical middle and flips Y, so positive samples
                         // draw upward. drawNormalWave and the cursor line below work in y from
                         // -cHeight/2 to cHeight/2.
-                        grap.TranslateTransform(0, (float)(pictureBoxGraph.Height / 2));//指定矩阵的对象相对于x轴和y轴的原点 
+                        grap.TranslateTransform(0, pictureBoxGraph.Height / 2);//指定矩阵的对象相对于x轴和y轴的原点 
                         grap.ScaleTransform(1, -1);//指定矩阵的对象的比例缩放
 
                         drawNormalWave(grap);
@@ -823,7 +823,7 @@ namespace TorreDex
             Single maxValue = point.GetMaxY(_controller.CurDirection);
             // Scales against the full height rather than half, because the spectrum rises from the
             // bottom edge.
-            Single fExpandY = maxValue > 0 ? (float)cHeight / maxValue * 95 / 100 : 0;
+            Single fExpandY = maxValue > 0 ? cHeight / maxValue * 95 / 100 : 0;
 
             //水平方向波形延迟计算
             Single fInter = _controller.SampleInteval;

@@ -50,7 +50,7 @@ namespace TorreDex.swtWave
             for (int i = 0; i < _controller.PointsCount; ++i)
             {
                 int k = tbDataTable.Rows.Add();
-                CPPTPointData pData = (CPPTPointData)_controller.PptData.Points[i];
+                CPPTPointData pData = _controller.PptData.Points[i];
 
                 // Columns follow the designer order: depth, time, corrected time, speed; "f2"
                 // shows 3.14159 as "3.14".
