@@ -13,7 +13,7 @@ namespace TorreDex
         private int _lastPointIndex;    // 上个点索引
         private int _curPointIndex; // 当前点索引
         private int _copyDirection;
-        private int _curDirection = 2;  // 当前方向
+        private int _curDirection = (int)EDirection.EDirectionZ;  // 当前方向
         private int _pointWaveType; // 当前点波的类型: 0-原始波,1-滤波波
         private int _waveExpandMultiple;    // 波形放大倍数
         private float _waveExpandMultipleHHT = 1;   // 波形放大倍数
@@ -294,9 +294,9 @@ namespace TorreDex
         // 波形取反
         public void ReversalWave(bool isAll = false)
         {
-            if (CurDirection == 2)
+            if (CurDirection == (int)EDirection.EDirectionZ)
             {
-                if (CurCheckArea == 0)
+                if (CurCheckArea == (int)EPPTChartPart.EUp)
                 {
                     if (isAll)
                     {
@@ -343,7 +343,7 @@ namespace TorreDex
             }
             else
             {
-                if (CurCheckArea == 0)
+                if (CurCheckArea == (int)EPPTChartPart.EUp)
                 {
                     if (isAll)
                     {
@@ -389,9 +389,9 @@ namespace TorreDex
         // 波形相反处理
         public void ReverseWave(bool isAll = false)
         {
-            if (CurDirection != 2)
+            if (CurDirection != (int)EDirection.EDirectionZ)
             {
-                if (CurCheckArea == 0)
+                if (CurCheckArea == (int)EPPTChartPart.EUp)
                 {
                     if (isAll)
                     {
@@ -541,7 +541,7 @@ namespace TorreDex
             opBuf.WaveReverse = this._waveReverse;
             // Each snapshot deep-clones all the data and the configuration, so the history can
             // hold up to 10 full copies in memory.
-            opBuf.SwtData = JALBENEXGlobal.Clone<CPPTData>(PptData);
+            opBuf.PptData = JALBENEXGlobal.Clone<CPPTData>(PptData);
             opBuf.SysConfig = JALBENEXGlobal.Clone <CPPTSysConfig>(SysConfig);
             // A new operation empties the redo list.
             _redoBuf.Clear();
@@ -577,7 +577,7 @@ namespace TorreDex
             opBuf.WaveExpandMultiple = _waveExpandMultiple;
             opBuf.WaveExpandMultipleHHT = _waveExpandMultipleHHT;
             opBuf.WaveReverse = _waveReverse;
-            opBuf.SwtData = JALBENEXGlobal.Clone<CPPTData>(PptData);
+            opBuf.PptData = JALBENEXGlobal.Clone<CPPTData>(PptData);
             opBuf.SysConfig = JALBENEXGlobal.Clone<CPPTSysConfig>(SysConfig);
             _redoBuf.Add(opBuf);
 
@@ -593,7 +593,7 @@ namespace TorreDex
             _waveReverse = opBuf.WaveReverse;
 
             // 恢复swt数据
-            PptData = JALBENEXGlobal.Clone<CPPTData>(opBuf.SwtData);
+            PptData = JALBENEXGlobal.Clone<CPPTData>(opBuf.PptData);
             SysConfig = JALBENEXGlobal.Clone<CPPTSysConfig>(opBuf.SysConfig);
 
             // 移除已完成的记录
@@ -623,7 +623,7 @@ namespace TorreDex
             opBuf.WaveExpandMultiple = _waveExpandMultiple;
             opBuf.WaveExpandMultipleHHT = _waveExpandMultipleHHT;
             opBuf.WaveReverse = _waveReverse;
-            opBuf.SwtData = JALBENEXGlobal.Clone<CPPTData>(PptData);
+            opBuf.PptData = JALBENEXGlobal.Clone<CPPTData>(PptData);
             opBuf.SysConfig = JALBENEXGlobal.Clone<CPPTSysConfig>(SysConfig);
             _undoBuf.Add(opBuf);
 
@@ -636,7 +636,7 @@ namespace TorreDex
             _waveExpandMultiple = opBuf.WaveExpandMultiple;
             _waveExpandMultipleHHT = opBuf.WaveExpandMultipleHHT;
             _waveReverse = opBuf.WaveReverse;
-            PptData = JALBENEXGlobal.Clone<CPPTData>(opBuf.SwtData);
+            PptData = JALBENEXGlobal.Clone<CPPTData>(opBuf.PptData);
             SysConfig = JALBENEXGlobal.Clone<CPPTSysConfig>(opBuf.SysConfig);
 
             // 移除已完成的记录

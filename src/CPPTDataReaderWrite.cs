@@ -219,7 +219,7 @@ namespace TorreDex
 
             // Sized once from the header SampleLen and reused for every point. RecordCountsFit has
             // already checked that the whole sample area is present.
-            byte_data1 = new byte[fileInfo.SampleLen * 4];
+            byte_data1 = new byte[fileInfo.SampleLen * f32_byte_len];
             for (int i = 0; i < fileInfo.PointCount; i++)
             {
                 // The point is created with its position i, and Index is then overwritten with the
@@ -1413,7 +1413,7 @@ namespace TorreDex
                 }
                 // Allocated once for all nine sample blocks of one point and reused for every
                 // point, since every point has the same SampleLen.
-                byte_data1 = new byte[fileInfo.SampleLen * 4 * 9];
+                byte_data1 = new byte[fileInfo.SampleLen * f32_byte_len * 9];
                 for (int i = 0; i < fileInfo.PointCount; i++)
                 {
                     // SrcData and Data are filled by index below, so the constructor is expected

@@ -573,7 +573,7 @@ namespace TorreDex
     [Serializable]
     class COperateBuf
     {
-        public CPPTData SwtData;       //激励
+        public CPPTData PptData;       //工程数据
         public CPPTSysConfig SysConfig;   //系统配置
         //当前点索引
         public int CurPointIndex;
