@@ -938,7 +938,6 @@ namespace TorreDex
             if(_controller.CurPointIndex == 0)
             {
                 _controller.PptData.Points[_controller.CurPointIndex].PwAdjTime = _controller.PptData.Points[_controller.CurPointIndex].Depth * 1000 / velocityNow;
-                _controller.PptData.Points[_controller.CurPointIndex].PwTime = _controller.Alogrithm.GetTime(_controller.PptData.Points[_controller.CurPointIndex].PwAdjTime, _controller.PptData.Points[_controller.CurPointIndex].Depth, _controller.PptData.Config);
             }
             else
             {
@@ -947,9 +946,9 @@ namespace TorreDex
                 // time.
                 float t = (_controller.PptData.Points[_controller.CurPointIndex].Depth - _controller.PptData.Points[_controller.CurPointIndex - 1].Depth) * 1000 / velocityNow;
                 _controller.PptData.Points[_controller.CurPointIndex].PwAdjTime = _controller.PptData.Points[_controller.CurPointIndex - 1].PwAdjTime + t;
-                // Only the current point's times are recomputed; later points keep their values.
-                _controller.PptData.Points[_controller.CurPointIndex].PwTime = _controller.Alogrithm.GetTime(_controller.PptData.Points[_controller.CurPointIndex].PwAdjTime, _controller.PptData.Points[_controller.CurPointIndex].Depth, _controller.PptData.Config);
             }
+            // Only the current point's times are recomputed; later points keep their values.
+            _controller.PptData.Points[_controller.CurPointIndex].PwTime = _controller.Alogrithm.GetTime(_controller.PptData.Points[_controller.CurPointIndex].PwAdjTime, _controller.PptData.Points[_controller.CurPointIndex].Depth, _controller.PptData.Config);
             // Both horizontal axes are refreshed because RePaint rebuilds the scales.
             RePaint(3);
         }
